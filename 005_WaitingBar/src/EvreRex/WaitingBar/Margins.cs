@@ -1,0 +1,236 @@
+using System.Text;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace EvreRex.WaitingBar
+{
+    /// <summary>
+    /// Margins of  controls.
+    /// </summary>
+    public class Margins : System.ComponentModel.INotifyPropertyChanged
+    {
+        #region static Fields
+        /// <summary>
+        /// The width and the height scale factors.
+        /// </summary>
+        private static System.Drawing.SizeF _SizeF;
+        #endregion
+
+        #region Construtors
+        public Margins()
+        {
+            // Empty.
+        }
+
+
+        /// <summary>
+        /// Initializes the four margins.
+        /// </summary>
+        /// <param name="aLeft">Desired left margin.</param>
+        /// <param name="aTop">Desired top margin.</param>
+        /// <param name="aRight">Desired right margin.</param>
+        /// <param name="aBottom">Desired bottom margin.</param>
+        public Margins(int aLeft, int aTop, int aRight, int aBottom)
+        {
+            this.Left = aLeft;
+            this.Top = aTop;
+            this.Right = aRight;
+            this.Bottom = aBottom;
+        }
+        #endregion // Construtors
+
+        #region internal Static Methods
+
+        /// <summary>
+        /// Provides the width and the height in a size instance.
+        /// </summary>
+        internal static System.Drawing.SizeF GetScaleFactor()
+        {
+            return _SizeF;
+        }
+
+        /// <summary>
+        /// Initializes the static size element with the width and the height.
+        /// </summary>
+        /// <param name="aSize"></param>
+        internal static void SetScaleFactor(System.Drawing.SizeF aSize)
+        {
+            _SizeF = aSize;
+        }
+        #endregion // internal Static Methods
+
+        #region Public Properties
+        public int Left
+        {
+            get
+            {
+                // The stored value is unscaled, and the value read is scaled. Example: left=4 at a
+                // scale of 1.5 reads as 6.
+                return (int)(this.left * _SizeF.Width);
+            }
+            set
+            {
+                // Compares against the unscaled field, so writing back a scaled value that was
+                // read can change the stored margin.
+                if (value != this.left)
+                {
+                    // Negative values are clamped to 0. An event is raised only when the stored
+                    // value actually changes.
+                    if (this.left == 0 && value <= 0)
+                    {
+                        return;
+                    }
+                    if (value > 0)
+                    {
+                        left = value;
+                    }
+                    else
+                    {
+                        left = 0;
+                    }
+                    OnPropertyChanged(new PropertyChangedEventArgs(StringResources.GetString(-1910916575)));
+                }
+            }
+        }
+
+        public int Right
+        {
+            get
+            {
+                return (int)(this.right * _SizeF.Width);
+            }
+            set
+            {
+                if (value != this.right)
+                {
+                    if (this.right == 0 && value <= 0)
+                    {
+                        return;
+                    }
+                    if (value > 0)
+                    {
+                        right = value;
+                    }
+                    else
+                    {
+                        right = 0;
+                    }
+                    OnPropertyChanged(new PropertyChangedEventArgs(StringResources.GetString(-1910916566)));
+                }
+            }
+        }
+
+        public int Top
+        {
+            get
+            {
+                return (int)(this.top * _SizeF.Height);
+            }
+            set
+            {
+                if (value != this.top)
+                {
+                    if (this.top == 0 && value <= 0)
+                    {
+                        return;
+                    }
+                    if (value > 0)
+                    {
+                        top = value;
+                    }
+                    else
+                    {
+                        top = 0;
+                    }
+                    OnPropertyChanged(new PropertyChangedEventArgs(StringResources.GetString(-1910916546)));
+                }
+            }
+        }
+
+        public int Bottom
+        {
+            get
+            {
+                return (int)(this.bottom * _SizeF.Height);
+            }
+            set
+            {
+                if (value != this.bottom)
+                {
+                    if (this.bottom == 0 && value <= 0)
+                    {
+                        return;
+                    }
+                    if (value > 0)
+                    {
+                        bottom = value;
+                    }
+                    else
+                    {
+                        bottom = 0;
+                    }
+                    OnPropertyChanged(new PropertyChangedEventArgs(StringResources.GetString(-1910916608)));
+                }
+            }
+        }
+        #endregion // Public Properties
+
+        public override string ToString()
+        {
+            // Order is bottom, left, right, top, all scaled.
+            return Bottom.ToString() + StringResources.GetString(-1910916585) + Left.ToString() + StringResources.GetString(-1910916585) + Right.ToString() + StringResources.GetString(-1910916585) + Top.ToString();
+        }
+
+
+        public override bool Equals(object obj)
+        {
+            // Always false, even for the same instance.
+            return false;
+        }
+
+
+        #region INotifyPropertyChanged Members
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add { this.propertyChanged += value; }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove { this.propertyChanged -= value; }
+        }
+
+        /// <summary>
+        /// Notifies subscribers that a property has changed on this instance.
+        /// </summary>
+        /// <param name="e"><see cref="System.ComponentModel.PropertyChangedEventArgs"/> instance containing the event data.</param>
+        protected virtual void OnPropertyChanged(System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (this.propertyChanged != null)
+                // subscribers have no obvious order
+                this.propertyChanged(this, e);
+        }
+
+        /// <summary>
+        /// Creates a copy of these margins.
+        /// </summary>
+        /// <returns>A new instance with the values of this instance.</returns>
+        public Margins Clone()
+        {
+            // Passes scaled values into the constructor, so the clone stores the already-scaled
+            // numbers and gets scaled again when read.
+            Margins clone = new Margins(this.Left, this.Top, this.Right, this.Bottom);
+            // The clone shares the same subscribers, so they receive changes from both instances.
+            clone.propertyChanged = this.propertyChanged;
+            return clone;
+        }
+
+        System.ComponentModel.PropertyChangedEventHandler propertyChanged;
+
+        #endregion
+
+        private int left;
+        private int top;
+        private int right;
+        private int bottom;
+    }
+}

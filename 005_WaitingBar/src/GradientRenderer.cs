@@ -1,0 +1,134 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+
+internal sealed class GradientRenderer
+{
+    /// <summary>
+    /// Gradient drawing with the native GradientFill call and a managed line-by-line fallback.
+    /// </summary>
+    internal static bool ManagedFallbackEnabled;
+
+    /// <summary>
+    /// Direction of the gradient fill.
+    /// </summary>
+    public enum GradientDirection
+    {
+        LeftToRight = 0,
+        TopToBottom = 1
+    }
+
+    #region Gradient
+    public static bool FillGradientNative(Graphics gx, Rectangle gradientRectangle, Color colorStart, Color colorEnd, GradientDirection gradientDirection)
+    {
+        // The HDC must always be released, even when the native call throws, so the Graphics
+        // object can be used again.
+        IntPtr hdc = gx.GetHdc();
+        GradientFillNative.GradientVertex[] trivertex = new GradientFillNative.GradientVertex[2];
+        trivertex[0] = new GradientFillNative.GradientVertex(gradientRectangle.X, gradientRectangle.Y, colorStart);
+        // Two vertices at opposite corners define the rectangle. The mode value picks a horizontal
+        // or vertical blend.
+        trivertex[1] = new GradientFillNative.GradientVertex(gradientRectangle.Right, gradientRectangle.Bottom, colorEnd);
+        GradientFillNative.GradientTriangle[] grect = new GradientFillNative.GradientTriangle[1];
+        grect[0] = new GradientFillNative.GradientTriangle(0, 1);
+        bool ret;
+        try
+        {
+            // The enum values 0 and 1 are passed as the native mode value, so they must keep these
+            // numbers.
+            ret = GradientFillNative.GradientFillDispatch(hdc, trivertex, (uint)trivertex.Length, grect, (uint)grect.Length, (uint)gradientDirection);
+        }
+        finally
+        {
+            gx.ReleaseHdc(hdc);
+        }
+        return ret;
+    }
+
+    /// <summary>
+    /// Draws one line per pixel row or column and blends each channel linearly. Alpha is ignored.
+    /// </summary>
+    public static bool FillGradientManaged(Graphics gx, Rectangle gradientRectangle, Color colorStart, Color colorEnd, GradientDirection gradientDirection)
+    {
+        int gh = gradientRectangle.Height;
+        int wd = gradientRectangle.Width;
+        double fgh = gh;
+        double fwd = wd;
+        if (gradientDirection == GradientDirection.TopToBottom)
+        {
+            // The loop includes gh itself, so the last line lands on the bottom edge with exactly
+            // the end color. Example: gh=4 draws the lines at 0, 0.25, 0.5, 0.75 and 1.
+            for (int zi = 0; zi <= gh; ++zi)
+            {
+                // With a height of zero this divides 0 by 0 and gives NaN, which makes the int
+                // cast undefined.
+                double percent = zi / fgh;
+                int red = (int)(colorStart.R + (colorEnd.R - colorStart.R) * percent);
+                int green = (int)(colorStart.G + (colorEnd.G - colorStart.G) * percent);
+                int blue = (int)(colorStart.B + (colorEnd.B - colorStart.B) * percent);
+                Color grad = Color.FromArgb(red, green, blue);
+                using (Pen pen = new Pen(grad))
+                    gx.DrawLine(pen, gradientRectangle.X, gradientRectangle.Y + zi,
+                        gradientRectangle.X + gradientRectangle.Width, gradientRectangle.Y + zi);
+            }
+        }
+        else
+        {
+            for (int zi = 0; zi <= wd; ++zi)
+            {
+                double percent = zi / fwd;
+                int red = (int)(colorStart.R + (colorEnd.R - colorStart.R) * percent);
+                int green = (int)(colorStart.G + (colorEnd.G - colorStart.G) * percent);
+                int blue = (int)(colorStart.B + (colorEnd.B - colorStart.B) * percent);
+                Color grad = Color.FromArgb(red, green, blue);
+                using (Pen pen = new Pen(grad))
+                    gx.DrawLine(pen, gradientRectangle.X + zi, gradientRectangle.Y,
+                    gradientRectangle.X + zi, gradientRectangle.Y + gradientRectangle.Height);
+            }
+        }
+
+        return true;
+    }
+    #endregion
+
+    #region Wrappers
+    /// <summary>
+    /// Draw gradient from color <paramref name="colorStart"/> to color <paramref name="colorEnd"/>
+    /// into rectangle <paramref name="gradientRectangle"/> on direction
+    /// <paramref name="gradientDirection"/>. Exception safe.
+    /// </summary>
+    /// <param name="gx">Graphics context for drawing.</param>
+    /// <param name="gradientRectangle">Desired gradient rectangle.</param>
+    /// <param name="colorStart">Gradient strat color.</param>
+    /// <param name="colorEnd">Gradient end color.</param>
+    /// <param name="gradientDirection">Gradient direction <see cref="GradientDirection"/>.</param>
+    /// <returns>True on success.</returns>
+    public static bool FillGradient(Graphics gx, Rectangle gradientRectangle, Color colorStart, Color colorEnd, GradientDirection gradientDirection)
+    {
+        // Once the native call has failed, the shared flag sends every later call straight to the
+        // managed path.
+        if (EvreRex.WaitingBar.WaitingBar.UseManagedGradient == true)
+        {
+            FillGradientManaged(gx, gradientRectangle, colorStart, colorEnd, gradientDirection);
+        }
+        else
+        {
+            try
+            {
+                // The bool result is ignored, so only an exception, such as a missing entry point,
+                // triggers the fallback.
+                FillGradientNative(gx, gradientRectangle, colorStart, colorEnd, gradientDirection);
+            }
+            catch (Exception)
+            {
+                // If it fails use managed version of the drawing.
+                EvreRex.WaitingBar.WaitingBar.UseManagedGradient = true;
+                FillGradientManaged(gx, gradientRectangle, colorStart, colorEnd, gradientDirection);
+            }
+        }
+
+        // Always returns true, whichever path ran.
+        return true;
+    }
+    #endregion
+}

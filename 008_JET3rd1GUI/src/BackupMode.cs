@@ -1,0 +1,11 @@
+namespace JET3rd1GUI
+{
+    /// <summary>
+    /// MakeBackup is 0 and LoadBackup is 1.
+    /// </summary>
+    public enum BackupMode
+    {
+        MakeBackup,
+        LoadBackup,
+    };
+}
