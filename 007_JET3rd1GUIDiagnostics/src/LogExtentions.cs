@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace JET3rd1GUI.Diagnostics
@@ -12,6 +13,7 @@ namespace JET3rd1GUI.Diagnostics
 		
 		public static void LogError (Exception ex)
 		{
+			Append(Convert.ToString(ex));
 		}
 		
 		/// <summary>
@@ -19,6 +21,21 @@ namespace JET3rd1GUI.Diagnostics
 		/// </summary>
 		public static void LogError (this Form form, Exception ex)
 		{
+			Append((form == null ? "" : form.Name) + ": " + ex);
+		}
+
+		/// <summary>
+		/// Appends one dated entry; a logger must not throw, so a failed write is dropped.
+		/// </summary>
+		private static void Append (string text)
+		{
+			try
+			{
+				File.AppendAllText(logFile, DateTime.Now.ToString("s") + " " + text + Environment.NewLine);
+			}
+			catch (Exception)
+			{
+			}
 		}
 		
 	}

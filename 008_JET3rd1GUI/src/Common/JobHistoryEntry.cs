@@ -14,7 +14,7 @@ namespace JET3rd1GUI.Common
         /// <value>
         /// The name of the job.
         /// </value>
-        public string JobName { get; private set; }
+        public string JobName { get; set; }
 
         /// <summary>
         /// Gets or sets the started.
@@ -66,8 +66,8 @@ namespace JET3rd1GUI.Common
                 throw new ArgumentNullException("start");
             }
 
-            // JobName has a private setter, so it is fixed after construction except through the
-            // parameterless constructor used for serialization.
+            // JobName's setter is public only for the XML serializer, which sets it after the
+            // parameterless constructor.
             this.JobName = jobName;
             this.Started = start;
         }
