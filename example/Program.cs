@@ -32,6 +32,21 @@ namespace Example
             };
             form.Controls.Add(helpers);
 
+            var waitingBar = new EvreRex.WaitingBar.WaitingBar { Location = new Point(10, 90), Size = new Size(300, 50), Text = "Please wait..." };
+            form.Controls.Add(waitingBar);
+            form.Shown += (sender, e) => waitingBar.AnimationStart();
+            form.FormClosing += (sender, e) => waitingBar.AnimationStop();
+
+            var progress = new EvreRex.WaitingBar.WaitingBar
+            {
+                Location = new Point(10, 150),
+                Size = new Size(300, 50),
+                BarMode = EvreRex.WaitingBar.BarMode.ProgressBar,
+                Text = "Copying",
+                Value = 40
+            };
+            form.Controls.Add(progress);
+
             Application.Run(form);
         }
     }

@@ -52,7 +52,7 @@ internal sealed class NativeImage
         SetHandle(newHandle);
     }
 
-    private NativeImage(NativeDataSource source)
+    private NativeImage(HdcHandle source)
     {
         NativeSurfaceHandle newHandle;
         lastStatus = GeometryEngine.gp(source, out newHandle);
@@ -136,7 +136,7 @@ internal sealed class NativeImage
     /// <summary>
     /// Returns null, not an instance, when the native call fails.
     /// </summary>
-    private NativeImage FromNative(NativeDataSource source)
+    private NativeImage FromNative(HdcHandle source)
     {
         NativeSurfaceHandle newHandle;
         if (GeometryEngine.gp(source, out newHandle) == GdiplusStatus.Ok)
@@ -171,9 +171,9 @@ internal sealed class NativeImage
         return size;
     }
 
-    private NativeDataSource GetNativeData(ImageAttributes attributes)
+    private HdcHandle GetNativeData(ImageAttributes attributes)
     {
-        NativeDataSource data;
+        HdcHandle data;
         SetStatus(GeometryEngine.lz(handle, attributes.yl, out data));
         return data;
     }
@@ -248,13 +248,13 @@ internal sealed class NativeImage
 
     #region IsVisible
     /// <summary>
-    /// Null attributes become a default ColorAdjustment, unlike the other members, which need
+    /// Null attributes become a default DeviceHandle, unlike the other members, which need
     /// attributes to be set.
     /// </summary>
     private bool IsVisible(IntVector point, ImageAttributes attributes)
     {
         bool visible = false;
-        ColorAdjustment adjustment = attributes != null ? attributes.yl : default(ColorAdjustment);
+        DeviceHandle adjustment = attributes != null ? attributes.yl : default(DeviceHandle);
         SetStatus(GeometryEngine.mq(handle, point.X, point.Y, adjustment, out visible));
         return visible;
     }
@@ -262,7 +262,7 @@ internal sealed class NativeImage
     private bool IsVisible(FloatPoint point, ImageAttributes attributes)
     {
         bool visible = false;
-        ColorAdjustment adjustment = attributes != null ? attributes.yl : default(ColorAdjustment);
+        DeviceHandle adjustment = attributes != null ? attributes.yl : default(DeviceHandle);
         SetStatus(GeometryEngine.mp(handle, point.aij, point.aik, adjustment, out visible));
         return visible;
     }
@@ -270,7 +270,7 @@ internal sealed class NativeImage
     private bool IsVisible(IntRect rect, ImageAttributes attributes)
     {
         bool visible = false;
-        ColorAdjustment adjustment = attributes != null ? attributes.yl : default(ColorAdjustment);
+        DeviceHandle adjustment = attributes != null ? attributes.yl : default(DeviceHandle);
         SetStatus(GeometryEngine.ms(handle, rect.X, rect.Y, rect.Width, rect.Height, adjustment, out visible));
         return visible;
     }
@@ -278,7 +278,7 @@ internal sealed class NativeImage
     private bool IsVisible(RectangleF2 rect, ImageAttributes attributes)
     {
         bool visible = false;
-        ColorAdjustment adjustment = attributes != null ? attributes.yl : default(ColorAdjustment);
+        DeviceHandle adjustment = attributes != null ? attributes.yl : default(DeviceHandle);
         SetStatus(GeometryEngine.mr(handle, rect.X, rect.Y, rect.Width, rect.Height, adjustment, out visible));
         return visible;
     }

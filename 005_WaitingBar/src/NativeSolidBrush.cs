@@ -14,7 +14,7 @@ internal sealed class NativeSolidBrush : BrushBase
     /// </summary>
     public NativeSolidBrush(Color color)
     {
-        NativeColor strongRef;
+        ObjectHandle strongRef;
         qy = GeometryEngine.gv(color.ToArgb(), out strongRef);
         rd((ForeignHandle)strongRef);
         _Color = color;
@@ -25,7 +25,7 @@ internal sealed class NativeSolidBrush : BrushBase
         int r1;
         // Updates the cached color from the native brush, so the hash follows the native state.
         // The status from this call is not returned: qy is returned instead.
-        re(GeometryEngine.mf((NativeColor)qz, out r1));
+        re(GeometryEngine.mf((ObjectHandle)qz, out r1));
         color = Color.FromArgb(r1);
         _Color = color;
         return qy;
@@ -41,6 +41,6 @@ internal sealed class NativeSolidBrush : BrushBase
     /// </summary>
     private GdiplusStatus SetColor(Color pColor)
     {
-        return re(GeometryEngine.ow((NativeColor)qz, pColor.ToArgb()));
+        return re(GeometryEngine.ow((ObjectHandle)qz, pColor.ToArgb()));
     }
 }

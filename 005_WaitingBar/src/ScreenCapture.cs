@@ -34,8 +34,8 @@ internal sealed class ScreenCapture
 	/// </summary>
 	public static Bitmap CaptureBitmap(Graphics source, Rectangle bounds)
 	{
-		// A 16-bit RGB565 bitmap, so alpha is dropped and colour depth is reduced.
-		Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height, PixelFormat.Format16bppRgb565);
+		// A 24-bit RGB bitmap, so alpha is dropped.
+		Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height, PixelFormat.Format24bppRgb);
 		using (Graphics graphics = Graphics.FromImage(bitmap))
 		{
 			IntPtr hdc = graphics.GetHdc();

@@ -55,7 +55,7 @@ sealed class VignetteRenderer
 	{
 		// The bitmap is locked as 24 bits per pixel, so each pixel is three bytes in blue, green,
 		// red order and the offsets below rely on that layout.
-		BitmapData bitmapData = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
+		BitmapData bitmapData = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 		IntPtr scan = bitmapData.Scan0;
 		// Stride can be wider than Width * 3 because rows may be padded, so the buffer size and
 		// each row offset use Stride rather than Width.
@@ -508,42 +508,42 @@ sealed class GradientBrush : BrushBase
 
 	private GradientBrush(IntVector start, IntVector end, Color startColor, Color endColor)
 	{
-		EngineHandle brush;
+		ObjectHandle brush;
 		qy = GeometryEngine.ge(ref start, ref end, startColor.ToArgb(), endColor.ToArgb(), WrapMode.Tile, out brush);
 		rd((ForeignHandle)brush);
 	}
 
 	public GradientBrush(FloatPoint start, FloatPoint end, Color startColor, Color endColor)
 	{
-		EngineHandle brush;
+		ObjectHandle brush;
 		qy = GeometryEngine.fz(ref start, ref end, startColor.ToArgb(), endColor.ToArgb(), WrapMode.Tile, out brush);
 		rd((ForeignHandle)brush);
 	}
 
 	private GradientBrush(IntRect bounds, Color startColor, Color endColor, GradientType gradientType)
 	{
-		EngineHandle brush;
+		ObjectHandle brush;
 		qy = GeometryEngine.gb(ref bounds, startColor.ToArgb(), endColor.ToArgb(), gradientType, WrapMode.Tile, out brush);
 		rd((ForeignHandle)brush);
 	}
 
 	public GradientBrush(RectangleF2 bounds, Color startColor, Color endColor, GradientType gradientType)
 	{
-		EngineHandle brush;
+		ObjectHandle brush;
 		qy = GeometryEngine.ga(ref bounds, startColor.ToArgb(), endColor.ToArgb(), gradientType, WrapMode.Tile, out brush);
 		rd((ForeignHandle)brush);
 	}
 
 	private GradientBrush(IntRect bounds, Color startColor, Color endColor, float angle, bool isAngleScalable)
 	{
-		EngineHandle brush;
+		ObjectHandle brush;
 		qy = GeometryEngine.gd(ref bounds, startColor.ToArgb(), endColor.ToArgb(), angle, isAngleScalable, WrapMode.Tile, out brush);
 		rd((ForeignHandle)brush);
 	}
 
 	private GradientBrush(RectangleF2 bounds, Color startColor, Color endColor, float angle, bool isAngleScalable)
 	{
-		EngineHandle brush;
+		ObjectHandle brush;
 		qy = GeometryEngine.gc(ref bounds, startColor.ToArgb(), endColor.ToArgb(), angle, isAngleScalable, WrapMode.Tile, out brush);
 		rd((ForeignHandle)brush);
 	}
@@ -553,27 +553,27 @@ sealed class GradientBrush : BrushBase
 	/// </summary>
 	private GdiplusStatus GetBlend(float[] factors, float[] positions)
 	{
-		return re(GeometryEngine.kc((EngineHandle)qz, factors, positions, factors.Length));
+		return re(GeometryEngine.kc((ObjectHandle)qz, factors, positions, factors.Length));
 	}
 
 	private int GetBlendCount()
 	{
 		int count = 0;
-		re(GeometryEngine.kd((EngineHandle)qz, out count));
+		re(GeometryEngine.kd((ObjectHandle)qz, out count));
 		return count;
 	}
 
 	private bool GetGammaCorrection()
 	{
 		bool useGammaCorrection;
-		re(GeometryEngine.kf((EngineHandle)qz, out useGammaCorrection));
+		re(GeometryEngine.kf((ObjectHandle)qz, out useGammaCorrection));
 		return useGammaCorrection;
 	}
 
 	private int GetPresetBlendCount()
 	{
 		int count = 0;
-		re(GeometryEngine.kh((EngineHandle)qz, out count));
+		re(GeometryEngine.kh((ObjectHandle)qz, out count));
 		return count;
 	}
 
@@ -585,7 +585,7 @@ sealed class GradientBrush : BrushBase
 	{
 		int count = colors.Length;
 		int[] argb = new int[count];
-		GdiplusStatus status = re(GeometryEngine.kg((EngineHandle)qz, argb, positions, argb.Length));
+		GdiplusStatus status = re(GeometryEngine.kg((ObjectHandle)qz, argb, positions, argb.Length));
 		if (status == GdiplusStatus.Ok)
 		{
 			for (int i = 0; i < count; i++)
@@ -602,7 +602,7 @@ sealed class GradientBrush : BrushBase
 	private GdiplusStatus GetColors(Color[] colors)
 	{
 		int[] argb = new int[2];
-		GdiplusStatus status = re(GeometryEngine.ke((EngineHandle)qz, argb));
+		GdiplusStatus status = re(GeometryEngine.ke((ObjectHandle)qz, argb));
 		if (status == GdiplusStatus.Ok)
 		{
 			colors[0] = Color.FromArgb(argb[0]);
@@ -613,39 +613,39 @@ sealed class GradientBrush : BrushBase
 
 	private GdiplusStatus GetRectangle(out IntRect bounds)
 	{
-		return re(GeometryEngine.kj((EngineHandle)qz, out bounds));
+		return re(GeometryEngine.kj((ObjectHandle)qz, out bounds));
 	}
 
 	private GdiplusStatus GetRectangleF(out RectangleF2 bounds)
 	{
-		return re(GeometryEngine.ki((EngineHandle)qz, out bounds));
+		return re(GeometryEngine.ki((ObjectHandle)qz, out bounds));
 	}
 
 	private WrapMode GetWrapMode()
 	{
 		WrapMode wrapMode;
-		re(GeometryEngine.kk((EngineHandle)qz, out wrapMode));
+		re(GeometryEngine.kk((ObjectHandle)qz, out wrapMode));
 		return wrapMode;
 	}
 
 	private GdiplusStatus SetBlend(float[] factors, float[] positions)
 	{
-		return re(GeometryEngine.nj((EngineHandle)qz, factors, positions, factors.Length));
+		return re(GeometryEngine.nj((ObjectHandle)qz, factors, positions, factors.Length));
 	}
 
 	private GdiplusStatus SetSigmaBlend(float focus, float scale)
 	{
-		return re(GeometryEngine.no((EngineHandle)qz, focus, scale));
+		return re(GeometryEngine.no((ObjectHandle)qz, focus, scale));
 	}
 
 	private GdiplusStatus SetLinearBlend(float focus, float scale)
 	{
-		return re(GeometryEngine.nm((EngineHandle)qz, focus, scale));
+		return re(GeometryEngine.nm((ObjectHandle)qz, focus, scale));
 	}
 
 	private GdiplusStatus SetGammaCorrection(bool useGammaCorrection)
 	{
-		return re(GeometryEngine.nl((EngineHandle)qz, useGammaCorrection));
+		return re(GeometryEngine.nl((ObjectHandle)qz, useGammaCorrection));
 	}
 
 	private GdiplusStatus SetPresetBlend(Color[] colors, float[] positions)
@@ -656,17 +656,17 @@ sealed class GradientBrush : BrushBase
 		{
 			argb[i] = colors[i].ToArgb();
 		}
-		return re(GeometryEngine.nn((EngineHandle)qz, argb, positions, argb.Length));
+		return re(GeometryEngine.nn((ObjectHandle)qz, argb, positions, argb.Length));
 	}
 
 	private GdiplusStatus SetColors(Color startColor, Color endColor)
 	{
-		return re(GeometryEngine.nk((EngineHandle)qz, startColor.ToArgb(), endColor.ToArgb()));
+		return re(GeometryEngine.nk((ObjectHandle)qz, startColor.ToArgb(), endColor.ToArgb()));
 	}
 
 	private GdiplusStatus SetWrapMode(WrapMode wrapMode)
 	{
-		return re(GeometryEngine.np((EngineHandle)qz, wrapMode));
+		return re(GeometryEngine.np((ObjectHandle)qz, wrapMode));
 	}
 }
 struct NativeBrushRef

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using EvreRex.Common.TextRenderer;
 
 namespace EvreRex.WaitingBar
 {

@@ -1,0 +1,7 @@
+/// <summary>
+/// A native GDI+ path as the region and line cap wrappers take it.
+/// </summary>
+internal sealed class NativePath
+{
+	internal NativeHandle4 aex;
+}
