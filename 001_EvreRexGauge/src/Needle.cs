@@ -179,7 +179,7 @@ namespace EvreRex.Gauge
         }
 
         private Gauge mGauge;
-        private DrawingHelper mDrawingHelper;
+        private InkRenderer mDrawingHelper;
         private Point[] points = new Point[4];
 
 

@@ -9,7 +9,7 @@ using System.IO;
 using EvreRex.Common.Drawing;
 using EvreRex.Common.TextRenderer;
 using EvreRex.Common;
-using EvreRex.Common.Layout;
+using EvreRex.WaitingBar;
 
 
 namespace EvreRex.TransparentControls

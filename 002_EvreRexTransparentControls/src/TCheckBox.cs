@@ -1197,9 +1197,7 @@ namespace EvreRex.TransparentControls
 			// A disabled control ignores simulated clicks entirely.
 			if (this.Enabled)
 			{
-				// The simulated mouse-down already toggles Checked, and OnClick toggles it again
-				// through Check(). The net state after PerformClick follows from these two
-				// toggles.
+				// Only OnClick toggles Checked, through Check(), as a real click does.
 				OnMouseDownSimulate();
 				// This blocks the calling thread for pressedTimeout milliseconds. Called on the UI
 				// thread, it also stops painting for that time.
@@ -1236,9 +1234,7 @@ namespace EvreRex.TransparentControls
 		/// </summary>
 		protected virtual void OnMouseDownSimulate()
 		{
-			// Checked's setter already copies the new state into the hover flag. This line only
-			// repeats it.
-			Checked = !Checked;
+			// The hover flag follows the checked state, as Checked's setter keeps it.
 			m_bHover = m_bPressed;
 
 			if (!PreventFocus)
@@ -1668,8 +1664,8 @@ namespace EvreRex.TransparentControls
 			// to the top-left text.
 			this.Size = new Size(120, 30);
 
-			this.TextAlignment = EvreRex.Common.Layout.Alignment.TopLeft;
-			this.ImageAlignment = EvreRex.Common.Layout.Alignment.MiddleLeft;
+			this.TextAlignment = EvreRex.WaitingBar.Alignment.TopLeft;
+			this.ImageAlignment = EvreRex.WaitingBar.Alignment.MiddleLeft;
 		}
 	}
 }

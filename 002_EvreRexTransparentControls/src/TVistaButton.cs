@@ -5,7 +5,8 @@ using System.Windows.Forms;
 using EvreRex.Common;
 using EvreRex.Common.Drawing;
 
-using SmoothingMode = EvreRex.Common.Drawing.SmoothingMode;
+using EvreRex.WaitingBar;
+using SmoothingMode = EvreRex.WaitingBar.SmoothingMode;
 
 
 namespace EvreRex.TransparentControls
@@ -457,7 +458,7 @@ namespace EvreRex.TransparentControls
 		{
 			get
 			{
-				return StringTable.GetString(-15318610);
+				return StringResources.GetString(-15318610);
 			}
 		}
 
@@ -551,7 +552,7 @@ namespace EvreRex.TransparentControls
 
 			
 
-			using (DrawingHelper drawHelper = new DrawingHelper())
+			using (InkRenderer drawHelper = new InkRenderer())
 			{
 				using (Graphics gdi = Graphics.FromImage(renderBitmap))
 				{
@@ -573,8 +574,8 @@ namespace EvreRex.TransparentControls
 						}
 					}
 
-					drawHelper.SetSmoothingMode(SmoothingMode.AntiAlias);
-					drawHelper.FillRoundedRect(gdi, drawingRectangle, Radius, buttonBackground, borderColor, BorderWidth, GradientFillDirection.VerticalForward);
+					drawHelper.SetSmoothingMode(SmoothingMode.SmoothingModeAntiAlias);
+					drawHelper.FillInkShape(gdi, drawingRectangle, Radius, buttonBackground, borderColor, BorderWidth, GradientFillDirection.TopToBottom);
 					
 					DrawIcon(gdi);
 
@@ -628,7 +629,7 @@ namespace EvreRex.TransparentControls
 		private void _CreateInstanceGradientBackground()
 		{
 			m_GradientBackground = new InkColor();
-			m_GradientBackground.SetDefaultValues(Color.FromArgb(177, 216, 233), Color.FromArgb(57, 99, 175), Color.FromArgb(0, 64, 128), Color.FromArgb(57, 99, 175));
+			m_GradientBackground.SetColors(Color.FromArgb(177, 216, 233), Color.FromArgb(57, 99, 175), Color.FromArgb(0, 64, 128), Color.FromArgb(57, 99, 175));
 			m_GradientBackground.PropertyChanged += _OnChildPropChange;
 
 			// ForeColor is set here, so it starts as white, matching ResetForeColor.
@@ -638,21 +639,21 @@ namespace EvreRex.TransparentControls
 		private void _CreateInstanceGradientBackgroundPressed()
 		{
 			m_GradientBackgroundPressed = new InkColor();
-			m_GradientBackgroundPressed.SetDefaultValues(Color.FromArgb(57, 99, 175), Color.FromArgb(0, 64, 128), Color.FromArgb(57, 99, 175), Color.FromArgb(177, 216, 233));
+			m_GradientBackgroundPressed.SetColors(Color.FromArgb(57, 99, 175), Color.FromArgb(0, 64, 128), Color.FromArgb(57, 99, 175), Color.FromArgb(177, 216, 233));
 			m_GradientBackgroundPressed.PropertyChanged += _OnChildPropChange;
 		}
 
 		private void _CreateInstanceGradientBackgroundDisabled()
 		{
 			m_GradientBackgroundDisabled = new InkColor();
-            m_GradientBackgroundDisabled.SetDefaultValues(Color.FromArgb(200, 200, 200), Color.FromArgb(150, 150, 150), Color.FromArgb(100, 100, 100), Color.FromArgb(150, 150, 150));
+            m_GradientBackgroundDisabled.SetColors(Color.FromArgb(200, 200, 200), Color.FromArgb(150, 150, 150), Color.FromArgb(100, 100, 100), Color.FromArgb(150, 150, 150));
 			m_GradientBackgroundDisabled.PropertyChanged += _OnChildPropChange;
         }
 
 		private void _CreateInstanceGradientBackgroundFocused()
 		{
 			m_GradientBackgroundFocused = new InkColor();
-			m_GradientBackgroundFocused.SetDefaultValues(Color.FromArgb(177, 216, 233), Color.FromArgb(57, 99, 175), Color.FromArgb(0, 64, 128), Color.FromArgb(57, 99, 175));
+			m_GradientBackgroundFocused.SetColors(Color.FromArgb(177, 216, 233), Color.FromArgb(57, 99, 175), Color.FromArgb(0, 64, 128), Color.FromArgb(57, 99, 175));
 			m_GradientBackgroundFocused.PropertyChanged += _OnChildPropChange;
         }
 

@@ -6,8 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using EvreRex.Common.Drawing;
-using EvreRex.Common.VectorGraphics.SVG;
-using EvreRex.Common.Helpers;
+using EvreRex.WaitingBar;
 
 namespace EvreRex.TextViewer
 {
@@ -63,7 +62,7 @@ namespace EvreRex.TextViewer
         private Graphics mScrollbarGfx = null;
 
         private IVerticallyScrollable mParent;
-        private DrawingHelper mDrawingHelper;
+        private InkRenderer mDrawingHelper;
 
         private Control mInvokingControl;
 
@@ -119,7 +118,7 @@ namespace EvreRex.TextViewer
             this.Parent = parent;
             this.InvokingControl = invokingControl;
 
-            this.mDrawingHelper = new DrawingHelper();
+            this.mDrawingHelper = new InkRenderer();
 
             // The timer starts disabled (due time Infinite) and runs only after FadeIn or FadeOut
             // call Change. That matters because the callback reads mAnimationTrigger and
@@ -455,7 +454,7 @@ namespace EvreRex.TextViewer
 
                 // Draw the scrollbar on the supplied bitmap 
                 
-                mDrawingHelper.FillRoundedRect(mScrollbarGfx, rr, Radius, ic, mBarColor, 1f, GradientFillDirection.Horizontal);
+                mDrawingHelper.FillInkShape(mScrollbarGfx, rr, Radius, ic, mBarColor, 1f, GradientFillDirection.LeftToRight);
 
                 // Draw the scrollbar bitmap onto the supplied graphics surface with the current alpha. 
                 BmGraphics.DrawAlpha(gr, mScrollbarBmp, (byte)Opacity, Parent.VerticalScrollBarArea.X + offset.X, Parent.VerticalScrollBarArea.Y + offset.Y);

@@ -1,6 +1,6 @@
 using System.Drawing;
 using EvreRex.Common;
-using EvreRex.Common.Layout;
+using EvreRex.WaitingBar;
 using EvreRex.Common.TextRenderer;
 
 namespace EvreRex.TransparentControls

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
+using EvreRex.Common.Drawing;
 
 namespace EvreRex.WaitingBar
 {
@@ -33,6 +34,69 @@ namespace EvreRex.WaitingBar
         /// Limits invalidation to one pending request until OnPaint runs again.
         /// </summary>
         private bool _shouldRedraw = true;
+        /// <summary>
+        /// Size and location as of the last resize handling, so derived controls can tell whether
+        /// a resize really changed them.
+        /// </summary>
+        protected Size m_OldSize;
+        protected Point m_OldLocation;
+        private byte _backgroundOpacityPercent = 100;
+        private byte _opacityPercent = 100;
+        #endregion
+
+        #region Properties
+        /// <summary>
+        /// Opacity (0 to 100) of the control's own background over the parent background.
+        /// </summary>
+        public virtual byte BackgroundOpacityPercent
+        {
+            get { return _backgroundOpacityPercent; }
+            set
+            {
+                _backgroundOpacityPercent = Math.Min(value, (byte)100);
+                RedrawBackground();
+            }
+        }
+
+        /// <summary>
+        /// BackgroundOpacityPercent as an alpha value from 0 to 255.
+        /// </summary>
+        public byte BackgroundOpacity
+        {
+            get { return (byte)(_backgroundOpacityPercent * 255 / 100); }
+        }
+
+        /// <summary>
+        /// Opacity (0 to 100) with which the control's picture is put over the parent background
+        /// on screen.
+        /// </summary>
+        public virtual byte OpacityPercent
+        {
+            get { return _opacityPercent; }
+            set
+            {
+                _opacityPercent = Math.Min(value, (byte)100);
+                Invalidate();
+            }
+        }
+
+        protected virtual bool ShouldSerializeOpacityPercent()
+        {
+            return OpacityPercent != 100;
+        }
+
+        protected virtual void ResetOpacityPercent()
+        {
+            OpacityPercent = 100;
+        }
+
+        /// <summary>
+        /// True while the control is hosted by a designer.
+        /// </summary>
+        protected bool IsDesignMode
+        {
+            get { return Site != null && Site.DesignMode; }
+        }
         #endregion
 
         #region Constructors
@@ -126,8 +190,17 @@ namespace EvreRex.WaitingBar
                     }
                 }
 
-                // Fast draw the final image stored offline to the back buffer.
-                e.Graphics.DrawImage(m_BmpOffscreen, 0, 0);
+                // Fast draw the final image stored offline to the back buffer; a partly opaque
+                // picture is blended over the parent background.
+                if (OpacityPercent < 100)
+                {
+                    GetBg(e.Graphics);
+                    BmGraphics.DrawAlpha(e.Graphics, m_BmpOffscreen, (byte)(OpacityPercent * 255 / 100), 0, 0);
+                }
+                else
+                {
+                    e.Graphics.DrawImage(m_BmpOffscreen, 0, 0);
+                }
             }
             else
             {
@@ -139,14 +212,31 @@ namespace EvreRex.WaitingBar
 
             base.OnPaint(e);
 
-            // Allows the next ReDraw call to invalidate again, now that a paint has happened.
+            // Allows the next Redraw call to invalidate again, now that a paint has happened.
             _shouldRedraw = true;
         }
 
         /// <summary>
-        /// Derived classes wraps their drawing here.
+        /// Derived classes wraps their drawing here. The parent background comes first, then the
+        /// DrawBackGround hook.
         ///</summary>
         protected virtual void DrawBackground(System.Drawing.Graphics gxOff)
+        {
+            GetBg(gxOff);
+            DrawBackGround(gxOff);
+        }
+
+        /// <summary>
+        /// Draws the control's own background over the parent background.
+        /// </summary>
+        protected virtual void DrawBackGround(Graphics gxBack)
+        {
+        }
+
+        /// <summary>
+        /// Draws the parent background behind this control.
+        /// </summary>
+        protected void GetBg(Graphics gxOff)
         {
             // Looks a type up by name at runtime. When the parent is an instance of that type, its
             // background image is copied in so that this control looks transparent.
@@ -179,11 +269,19 @@ namespace EvreRex.WaitingBar
                     // Only the watched property name forces a redraw of the background.
                     if (ex.PropertyName.Equals(StringResources.GetString(-1910916474)))
                     {
-                        ReDrawBackground();
+                        OnParentGraphicsChanged(sender, ex);
                     }
                 };
             }
         }
+        /// <summary>
+        /// Raised when the parent's background picture changed.
+        /// </summary>
+        protected virtual void OnParentGraphicsChanged(object sender, EventArgs args)
+        {
+            RedrawBackground();
+        }
+
         #region Where the control is drawn.
 
         protected virtual void Draw(Graphics gxOff)
@@ -197,7 +295,7 @@ namespace EvreRex.WaitingBar
         /// Marks both layers dirty. If an invalidate is already pending, it only sets the flags,
         /// and the pending paint picks them up.
         /// </summary>
-        protected void ReDrawBackground()
+        protected void RedrawBackground()
         {
             DirtyBackground = true; DirtyForeground = true;
             if (_shouldRedraw == false)
@@ -209,9 +307,17 @@ namespace EvreRex.WaitingBar
         }
 
         /// <summary>
+        /// Redraws the background taken from the parent.
+        /// </summary>
+        public virtual void RedrawParentBackground()
+        {
+            RedrawBackground();
+        }
+
+        /// <summary>
         /// Marks only the foreground dirty, so the cached background is kept.
         /// </summary>
-        protected void ReDrawForeground()
+        protected void RedrawForeground()
         {
             DirtyForeground = true;
             if (_shouldRedraw == false)
@@ -243,6 +349,8 @@ namespace EvreRex.WaitingBar
             DirtyBackground = true; DirtyForeground = true;
 
             base.OnResize(e);
+            m_OldSize = Size;
+            m_OldLocation = Location;
         }
         #endregion
 

@@ -424,7 +424,7 @@ namespace EvreRex.WaitingBar
                 }
                 m_TextAlignment = value;
                 // Only a redraw is needed; text alignment affects no cached bitmap.
-                ReDrawBackground();
+                RedrawBackground();
             }
         }
 
@@ -940,7 +940,7 @@ namespace EvreRex.WaitingBar
         private void OnChangedProperty(RedrawFlags changed)
         {
             ReleaseGdiResource(changed);
-            ReDrawBackground();
+            RedrawBackground();
         }
 
         /// <summary>
