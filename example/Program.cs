@@ -83,6 +83,15 @@ namespace Example
             pictureBox.ImageFile = Path.Combine(images, "picture.png");
             form.Controls.Add(pictureBox);
 
+            var gauge = new EvreRex.Gauge.Gauge { Location = new Point(10, 220), Size = new Size(160, 160), Value = 65 };
+            gauge.Ranges.Add(new EvreRex.Gauge.Range { StartValue = 0, EndValue = 70, BackColor = Color.LimeGreen });
+            gauge.Ranges.Add(new EvreRex.Gauge.Range { StartValue = 70, EndValue = 100, BackColor = Color.Red });
+            gauge.LimitLines.Add(new EvreRex.Gauge.LimitLine { Value = 90, BackColor = Color.Black });
+            gauge.OutOfRangeIndicator.Visible = true;
+            gauge.OutOfRangeIndicator.ColorAboveMax = Color.Red;
+            gauge.OutOfRangeIndicator.ColorBelowMin = Color.Blue;
+            form.Controls.Add(gauge);
+
             Application.Run(form);
         }
     }
