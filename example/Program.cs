@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using EvreRex.TransparentControls;
 using EvreRex.WaitingBar;
@@ -91,6 +92,10 @@ namespace Example
             gauge.OutOfRangeIndicator.ColorAboveMax = Color.Red;
             gauge.OutOfRangeIndicator.ColorBelowMin = Color.Blue;
             form.Controls.Add(gauge);
+
+            var textViewer = new EvreRex.TextViewer.TextViewer { Location = new Point(470, 190), Size = new Size(160, 120) };
+            textViewer.Text = string.Join(" ", Enumerable.Repeat("Drag this text or turn the mouse wheel to scroll it.", 8));
+            form.Controls.Add(textViewer);
 
             Application.Run(form);
         }

@@ -254,8 +254,8 @@ namespace EvreRex.TextViewer
         {
             get
             {
-                // Any platform other than Windows CE counts as design mode, so the bar then always
-                // reports MaxOpacity and fades have no visible effect.
+                // In the designer the bar always reports MaxOpacity, so fades have no visible
+                // effect there.
                 if (IsDesignMode)
                 {
                     return MaxOpacity;
@@ -794,7 +794,7 @@ namespace EvreRex.TextViewer
         {
             get
             {
-                return System.Environment.OSVersion.Platform != PlatformID.WinCE;
+                return InvokingControl != null && InvokingControl.Site != null && InvokingControl.Site.DesignMode;
             }
         }
 

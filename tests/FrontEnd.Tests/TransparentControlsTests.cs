@@ -40,12 +40,6 @@ namespace FrontEnd.Tests
             return Png(color, color);
         }
 
-        private static void Raise(Control control, string handler, EventArgs args)
-        {
-            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(control, new object[] { args });
-        }
-
         private static MouseEventArgs LeftButton
         {
             get { return new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0); }
@@ -80,9 +74,9 @@ namespace FrontEnd.Tests
                     Assert.Equal(Color.Green.ToArgb(), checked1.GetPixel(10, 12).ToArgb());
                 }
 
-                Raise(box, "OnMouseDown", LeftButton);
-                Raise(box, "OnClick", EventArgs.Empty);
-                Raise(box, "OnMouseUp", LeftButton);
+                Render.Raise(box, "OnMouseDown", LeftButton);
+                Render.Raise(box, "OnClick", EventArgs.Empty);
+                Render.Raise(box, "OnMouseUp", LeftButton);
                 Assert.False(box.Checked);
                 Assert.Equal(2, changes);
             }
@@ -104,7 +98,7 @@ namespace FrontEnd.Tests
 
                 second.PerformClick(0);
                 Assert.True(second.Checked);
-                Raise(first, "OnClick", EventArgs.Empty);
+                Render.Raise(first, "OnClick", EventArgs.Empty);
                 Assert.True(first.Checked);
                 Assert.False(second.Checked);
             }
@@ -125,11 +119,11 @@ namespace FrontEnd.Tests
                 button.Click += (sender, e) => clicked++;
 
                 Assert.Equal(Color.Blue.ToArgb(), Render.Control(button).GetPixel(20, 10).ToArgb());
-                Raise(button, "OnMouseDown", LeftButton);
+                Render.Raise(button, "OnMouseDown", LeftButton);
                 Assert.Equal(1, pressed);
                 Assert.Equal(Color.Orange.ToArgb(), Render.Control(button).GetPixel(20, 10).ToArgb());
-                Raise(button, "OnClick", EventArgs.Empty);
-                Raise(button, "OnMouseUp", LeftButton);
+                Render.Raise(button, "OnClick", EventArgs.Empty);
+                Render.Raise(button, "OnMouseUp", LeftButton);
                 Assert.Equal(1, clicked);
                 Assert.Equal(Color.Blue.ToArgb(), Render.Control(button).GetPixel(20, 10).ToArgb());
 
