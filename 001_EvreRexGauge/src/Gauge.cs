@@ -129,9 +129,9 @@ namespace EvreRex.Gauge
 
             foreach (LimitLine line in LimitLines)
             {
-                float angle = AngleOf(line.Value);
-                DrawingHelper.DrawLine(graphics, line.BackColor, PointAt(angle, radius * 0.7f).X, PointAt(angle, radius * 0.7f).Y,
-                    PointAt(angle, radius).X, PointAt(angle, radius).Y, Math.Max(1f, 2 * UnitSize.Width));
+                PointF inner = PointAt(AngleOf(line.Value), radius * 0.7f);
+                PointF outer = PointAt(AngleOf(line.Value), radius);
+                DrawingHelper.DrawLine(graphics, line.BackColor, inner.X, inner.Y, outer.X, outer.Y, Math.Max(1f, 2 * UnitSize.Width));
             }
 
             Needle.Draw(graphics);
