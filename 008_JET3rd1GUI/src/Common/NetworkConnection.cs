@@ -6,7 +6,7 @@ namespace JET3rd1GUI.Common
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Connects to a network share with the given logon for as long as the instance lives.
+    /// Connects to a network share with the given logon until the instance is disposed.
     /// </summary>
     public class NetworkConnection : IDisposable
     {
@@ -39,18 +39,7 @@ namespace JET3rd1GUI.Common
             }
         }
 
-        ~NetworkConnection()
-        {
-            Dispose(false);
-        }
-
         public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
-        }
-
-        protected virtual void Dispose(bool disposing)
         {
             WNetCancelConnection2(networkName, 0, true);
         }
