@@ -14,7 +14,10 @@ namespace FrontEnd.Tests
     {
         private readonly List<KeyValuePair<RegistryKey, string>> created = new List<KeyValuePair<RegistryKey, string>>();
 
-        private RegistryKey Create(RegistryKey hive, string path)
+        /// <summary>
+        /// Notes the first missing key on the path, to be deleted afterwards.
+        /// </summary>
+        private void Track(RegistryKey hive, string path)
         {
             var missing = string.Empty;
             foreach (var part in path.Split('\\'))
@@ -26,6 +29,11 @@ namespace FrontEnd.Tests
                     break;
                 }
             }
+        }
+
+        private RegistryKey Create(RegistryKey hive, string path)
+        {
+            Track(hive, path);
             return hive.CreateSubKey(path);
         }
 
@@ -150,8 +158,8 @@ namespace FrontEnd.Tests
         public void FlagsAreReadAsTheDeviceStoresThem()
         {
             Assert.True(RegistrySettings.GetUniScribe());
+            Track(Registry.LocalMachine, @"System\GDI\UNISCRIBE");
             RegistrySettings.SaveUniScribe(true);
-            created.Add(new KeyValuePair<RegistryKey, string>(Registry.LocalMachine, "System"));
             Assert.False(RegistrySettings.GetUniScribe());
 
             Create(Registry.LocalMachine, @"Software\Microsoft\Clock").Close();
