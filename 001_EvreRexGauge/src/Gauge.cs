@@ -118,9 +118,10 @@ namespace EvreRex.Gauge
 
             foreach (Range range in Ranges)
             {
-                float inner = radius - range.Width / 2f - 1;
+                float width = (float)Math.Round(range.Width * UnitSize.Width);
+                float inner = radius - width / 2f - 1;
                 float start = AngleOf(range.StartValue);
-                using (Pen pen = new Pen(range.BackColor, range.Width))
+                using (Pen pen = new Pen(range.BackColor, width))
                 {
                     // GDI+ counts arc angles clockwise from the right, the dial from the top.
                     graphics.DrawArc(pen, Width / 2f - inner, Height / 2f - inner, 2 * inner, 2 * inner, start - 90, AngleOf(range.EndValue) - start);
@@ -147,11 +148,11 @@ namespace EvreRex.Gauge
         /// </summary>
         private void DrawArrow(Graphics graphics, bool belowMinimum)
         {
-            int size = OutOfRangeIndicator.ArrowSize;
+            int size = (int)Math.Round(OutOfRangeIndicator.ArrowSize * UnitSize.Width);
             float radius = Math.Min(Width, Height) / 2f - size / 2f - 1;
             float degreesPerPixel = (float)(180 / (Math.PI * radius));
             float direction = belowMinimum ? -1 : 1;
-            float baseAngle = direction * (Sweep / 2 + OutOfRangeIndicator.Padding * degreesPerPixel);
+            float baseAngle = direction * (Sweep / 2 + (float)Math.Round(OutOfRangeIndicator.Padding * UnitSize.Width) * degreesPerPixel);
             float tipAngle = baseAngle + direction * size * degreesPerPixel;
             Point[] points =
             {

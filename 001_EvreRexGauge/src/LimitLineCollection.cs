@@ -95,6 +95,11 @@ namespace EvreRex.Gauge
 					item.PropertyChanged -= new PropertyChangedEventHandler(Item_PropertyChanged);
 			}
 			base.OnClear();
+		}
+
+		protected override void OnClearComplete()
+		{
+			base.OnClearComplete();
 			NotifyPropertyChanged("Clear");
 		}
 
@@ -116,6 +121,17 @@ namespace EvreRex.Gauge
 				item.PropertyChanged -= new PropertyChangedEventHandler(Item_PropertyChanged);
 			base.OnRemoveComplete(index, value);
 			NotifyPropertyChanged("Remove");
+		}
+
+		protected override void OnSetComplete(int index, Object oldValue, Object newValue)
+		{
+			LimitLine oldItem = oldValue as LimitLine;
+			if (oldItem != null)
+				oldItem.PropertyChanged -= new PropertyChangedEventHandler(Item_PropertyChanged);
+			LimitLine newItem = newValue as LimitLine;
+			if (newItem != null)
+				newItem.PropertyChanged += new PropertyChangedEventHandler(Item_PropertyChanged);
+			base.OnSetComplete(index, oldValue, newValue);
 		}
 	
 		#endregion

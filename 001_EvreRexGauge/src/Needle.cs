@@ -54,9 +54,9 @@ namespace EvreRex.Gauge
         /// </summary>
         public virtual int Length
         {
-            // The stored value is a percentage unit; the getter scales it by Gauge.UnitSize.Width,
-            // e.g. 80 units at width 1.5 gives 120 pixels.
-            get { return (int)Math.Round((double)(needleLength * Gauge.UnitSize.Width)); }
+            // The value is a percentage unit; Draw scales it by Gauge.UnitSize.Width, e.g. 80 units
+            // at width 1.5 gives 120 pixels.
+            get { return needleLength; }
             set
             {
                 if (needleLength != value)
@@ -69,8 +69,6 @@ namespace EvreRex.Gauge
 
         protected virtual bool ShouldSerializeLength()
         {
-            // This compares the scaled pixel length with the unscaled default, so the result
-            // depends on Gauge.UnitSize.Width.
             return this.Length != _defaultNeedleLength;
         }
 
@@ -86,8 +84,8 @@ namespace EvreRex.Gauge
         /// </summary>
         public virtual int Width
         {
-            // Scaled the same way as Length, e.g. 6 units at width 1.5 gives 9 pixels.
-            get { return (int)Math.Round((double)(needleWidth * Gauge.UnitSize.Width)); }
+            // Scaled by Draw the same way as Length, e.g. 6 units at width 1.5 gives 9 pixels.
+            get { return needleWidth; }
             set
             {
                 if (needleWidth != value)
@@ -100,7 +98,6 @@ namespace EvreRex.Gauge
 
         protected virtual bool ShouldSerializeWidth()
         {
-            // As with Length, the scaled width is compared with the unscaled default.
             return this.Width != _defaultNeedleWidth;
         }
 
@@ -204,9 +201,11 @@ namespace EvreRex.Gauge
             // Angle 0 points straight up: X uses Sin and Y uses Cos, and Y is subtracted from the
             // centre because screen Y grows downward.
             double angle = _angleRadian;
+            double length = Math.Round(needleLength * Gauge.UnitSize.Width);
+            double width = Math.Round(needleWidth * Gauge.UnitSize.Width);
             //first point
-            points[0].X = (int)Math.Round(Length * Math.Sin(angle));
-            points[0].Y = (int)Math.Round(Length * Math.Cos(angle));
+            points[0].X = (int)Math.Round(length * Math.Sin(angle));
+            points[0].Y = (int)Math.Round(length * Math.Cos(angle));
             // Moves the tip from the needle centre to control coordinates: centre is (radius,
             // radius) plus Offset.
             points[0].X += radius + mOffset.X;
@@ -216,8 +215,8 @@ namespace EvreRex.Gauge
             for (int i = 1; i <= points.GetUpperBound(0); i++)
             {
                 angle = angle + ((2 * Math.PI) / 4);
-                points[i].X = (int)Math.Round(Width * Math.Sin(angle));
-                points[i].Y = (int)Math.Round(Width * Math.Cos(angle));
+                points[i].X = (int)Math.Round(width * Math.Sin(angle));
+                points[i].Y = (int)Math.Round(width * Math.Cos(angle));
                 points[i].X += radius + mOffset.X;
                 points[i].Y = radius - points[i].Y + mOffset.Y;
             }

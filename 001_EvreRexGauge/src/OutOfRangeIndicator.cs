@@ -121,9 +121,9 @@ namespace EvreRex.Gauge
 		/// </summary>
 		public virtual int ArrowSize
         {
-            // The stored value is a percentage unit scaled by Gauge.UnitSize.Width, e.g. 10 units
-            // at width 2 gives a 20-pixel arrow.
-            get { return (int)System.Math.Round((double)(mArrowSize * Gauge.UnitSize.Width)); }
+            // The value is a percentage unit that the gauge scales by Gauge.UnitSize.Width, e.g. 10
+            // units at width 2 give a 20-pixel arrow.
+            get { return mArrowSize; }
             set
             {
                 if (mArrowSize != value)
@@ -136,8 +136,6 @@ namespace EvreRex.Gauge
 
         protected virtual bool ShouldSerializeArrowSize()
         {
-            // This compares the scaled pixel size with the unscaled default of 10, so at any width
-            // other than 1 the value is serialized even when it was never changed.
             return this.ArrowSize != _defaultArrowSize;
         }
 
@@ -151,9 +149,9 @@ namespace EvreRex.Gauge
 		/// </summary>
 		public virtual int Padding
         {
-            // Scaled like ArrowSize, e.g. 2 units at width 2 gives 4 pixels between the arrow and
+            // Scaled like ArrowSize, e.g. 2 units at width 2 give 4 pixels between the arrow and
             // the scale.
-            get { return (int)System.Math.Round((double)(mPadding * Gauge.UnitSize.Width)); }
+            get { return mPadding; }
             set
             {
                 if (mPadding != value)
@@ -166,7 +164,6 @@ namespace EvreRex.Gauge
 
         protected virtual bool ShouldSerializePadding()
         {
-            // Like ArrowSize, the scaled padding is compared with the unscaled default.
             return this.Padding != _defaultPadding;
         }
 

@@ -108,9 +108,9 @@ namespace EvreRex.Gauge
         /// </summary>
         public virtual int Width
         {
-            // The stored value is a percentage unit scaled by Gauge.UnitSize.Width, e.g. 8 units
-            // at width 1.5 gives 12 pixels.
-            get { return (int)Math.Round((double)(mWidth * Gauge.UnitSize.Width)); }
+            // The value is a percentage unit that the gauge scales by Gauge.UnitSize.Width, e.g. 8
+            // units at width 1.5 give 12 pixels.
+            get { return mWidth; }
             set
             {
                 if (mWidth != value)
@@ -123,8 +123,6 @@ namespace EvreRex.Gauge
 
         protected virtual bool ShouldSerializeWidth()
         {
-            // This compares the scaled pixel width with the unscaled default, so the result
-            // depends on the gauge's current width.
             return this.Width != _defaultWidth;
         }
 

@@ -112,5 +112,47 @@ namespace FrontEnd.Tests
                 Assert.True(repaints > 2);
             }
         }
+
+        [Fact]
+        public void AnItemPutInThroughTheIndexerIsRelayedInsteadOfTheOneItReplaced()
+        {
+            using (var gauge = new Gauge())
+            {
+                var oldRange = new Range();
+                var newRange = new Range();
+                var oldLine = new LimitLine();
+                var newLine = new LimitLine();
+                gauge.Ranges.Add(oldRange);
+                gauge.LimitLines.Add(oldLine);
+                gauge.Ranges[0] = newRange;
+                gauge.LimitLines[0] = newLine;
+                var senders = new System.Collections.Generic.List<object>();
+                gauge.Ranges.PropertyChanged += (sender, e) => senders.Add(sender);
+                gauge.LimitLines.PropertyChanged += (sender, e) => senders.Add(sender);
+                oldRange.BackColor = Color.Orange;
+                oldLine.BackColor = Color.Orange;
+                newRange.BackColor = Color.Orange;
+                newLine.BackColor = Color.Orange;
+                Assert.Equal(new object[] { newRange, newLine }, senders);
+            }
+        }
+
+        [Fact]
+        public void PartSizesStayInPercentUnitsWhenReadAndWrittenBackOnALargerGauge()
+        {
+            using (var gauge = new Gauge { Size = new Size(200, 200) })
+            {
+                var range = new Range();
+                gauge.Ranges.Add(range);
+                var width = range.Width;
+                Render.Control(gauge).Dispose();
+                gauge.Needle.Length = gauge.Needle.Length;
+                gauge.Needle.Width = gauge.Needle.Width;
+                range.Width = range.Width;
+                gauge.OutOfRangeIndicator.ArrowSize = gauge.OutOfRangeIndicator.ArrowSize;
+                gauge.OutOfRangeIndicator.Padding = gauge.OutOfRangeIndicator.Padding;
+                Assert.Equal(new[] { 40, 6, width, 10, 2 }, new[] { gauge.Needle.Length, gauge.Needle.Width, range.Width, gauge.OutOfRangeIndicator.ArrowSize, gauge.OutOfRangeIndicator.Padding });
+            }
+        }
     }
 }
