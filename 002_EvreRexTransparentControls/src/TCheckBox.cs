@@ -1068,10 +1068,10 @@ namespace EvreRex.TransparentControls
         /// </summary>
         public void LoadImageCheckedFromArray(byte[] sourceArray)
         {
-            // Unlike the file and resource loaders, the byte-array loaders do not dispose the
-            // cached bitmap or redraw here. If an image of that state was already drawn, the old
-            // bitmap may remain in use.
+            // As the file and resource loaders do, the cached bitmap is dropped and redrawn.
+            DisposeObject(ref m_ImagePressed);
             LoadImageFromByteArray(sourceArray, ref imageChecked);
+            RedrawBackground();
         }
 
         /// <summary>
@@ -1079,7 +1079,9 @@ namespace EvreRex.TransparentControls
         /// </summary>
         public void LoadImageCheckedFocusedFromArray(byte[] sourceArray)
         {
+            DisposeObject(ref m_ImageFocusedPressed);
             LoadImageFromByteArray(sourceArray, ref imageCheckedFocused);
+            RedrawBackground();
         }
 
         /// <summary>
@@ -1087,7 +1089,9 @@ namespace EvreRex.TransparentControls
         /// </summary>
         public void LoadImageUncheckedFromArray(byte[] sourceArray)
         {
+            DisposeObject(ref m_Image);
             LoadImageFromByteArray(sourceArray, ref imageUnchecked);
+            RedrawBackground();
         }
 
         /// <summary>
@@ -1095,7 +1099,9 @@ namespace EvreRex.TransparentControls
         /// </summary>
         public void LoadImageUncheckedFocusedFromArray(byte[] sourceArray)
         {
+            DisposeObject(ref m_ImageFocused);
             LoadImageFromByteArray(sourceArray, ref imageUncheckedFocused);
+            RedrawBackground();
         }
 
         /// <summary>
@@ -1103,7 +1109,9 @@ namespace EvreRex.TransparentControls
         /// </summary>
         public void LoadImageCheckedDisabledFromArray(byte[] sourceArray)
         {
+            DisposeObject(ref m_ImageDisabledPressed);
             LoadImageFromByteArray(sourceArray, ref m_ImageCheckedDisabled);
+            RedrawBackground();
         }
 
         /// <summary>
@@ -1111,7 +1119,9 @@ namespace EvreRex.TransparentControls
         /// </summary>
         public void LoadImageUncheckedDisabledFromArray(byte[] sourceArray)
         {
+            DisposeObject(ref m_ImageDisabled);
             LoadImageFromByteArray(sourceArray, ref imageDisabled);
+            RedrawBackground();
         }
 
         /// <summary>
@@ -1637,8 +1647,8 @@ namespace EvreRex.TransparentControls
 		{
 			if ( disposing )
 			{
-				// Only the instance PNGs are disposed. The static PNGs are shared with other
-				// instances and stay alive, and the default PNGs are not disposed here.
+				// Only the instance PNGs, default ones included, are disposed. The static PNGs are
+				// shared with other instances and stay alive.
 				ReleaseManagedResources();
 			}
 			// The base class is disposed after these PNGs, presumably freeing its cached bitmaps.
@@ -1653,6 +1663,8 @@ namespace EvreRex.TransparentControls
 			DisposeObject(ref this.imageUnchecked);
 			DisposeObject(ref this.imageDisabled);
 			DisposeObject(ref this.imageUncheckedFocused);
+			DisposeObject(ref this.m_DefaultPngChecked);
+			DisposeObject(ref this.m_DefaultPngUnchecked);
 		}
 
 		/// <summary>

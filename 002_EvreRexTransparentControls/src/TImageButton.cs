@@ -1064,11 +1064,9 @@ protected virtual void ResetStaticImageResxPressed()
     [Obsolete("Please use TextMarginTop and TextMarginBottom property instead.")]
     public int TextMarginTopBottom
     {
-        // The setter checks only TextMarginTop against the new value, so when top already equals
-        // the value, a different bottom margin is left unchanged.
         set
         {
-            if (this.TextMarginTop != value)
+            if (this.TextMarginTop != value || this.TextMarginBottom != value)
             {
                 this.TextMarginTop = value;
                 this.TextMarginBottom = value;
@@ -1116,9 +1114,7 @@ protected virtual void ResetStaticImageResxPressed()
     {
         set
         {
-            // The setter checks only TextMarginLeft, so when left already equals the value, a
-            // different right margin is left unchanged.
-            if (this.TextMarginLeft != value)
+            if (this.TextMarginLeft != value || this.TextMarginRight != value)
             {
                 this.TextMarginLeft = value;
                 this.TextMarginRight = value;
@@ -1439,7 +1435,9 @@ protected virtual void ResetStaticImageResxPressed()
     public void LoadImageDisabledFromByteArray(byte[] sourceArray)
     {
         // Load the bitmap.
-        LoadImageFromByteArray(sourceArray, ref m_ImageDisabledDynamic);        
+        DisposeObject<Bitmap>(ref m_ImageDisabled);
+        LoadImageFromByteArray(sourceArray, ref m_ImageDisabledDynamic);
+        RedrawBackground();
     }
 
 /// <summary>
@@ -1458,7 +1456,9 @@ protected virtual void ResetStaticImageResxPressed()
     public void LoadImageFocusedFromByteArray(byte[] sourceArray)
     {
         // Load the bitmap.
+        DisposeObject<Bitmap>(ref m_ImageFocused);
         LoadImageFromByteArray(sourceArray, ref m_ImageFocusedDynamic);
+        RedrawBackground();
     }
 
     /// <summary>
@@ -1496,7 +1496,9 @@ protected virtual void ResetStaticImageResxPressed()
     public void LoadImageNormalFromByteArray(byte[] sourceArray)
     {
         // Load the bitmap.
+        DisposeObject<Bitmap>(ref m_Image);
         LoadImageFromByteArray(sourceArray, ref m_ImageNormalDynamic);
+        RedrawBackground();
     }
 
 /// <summary>
@@ -1515,7 +1517,9 @@ protected virtual void ResetStaticImageResxPressed()
     public void LoadImagePressedFromByteArray(byte[] sourceArray)
     {
         // Load the bitmap.
+        DisposeObject<Bitmap>(ref m_ImagePressed);
         LoadImageFromByteArray(sourceArray, ref m_ImagePressedDynamic);
+        RedrawBackground();
     }
 
 

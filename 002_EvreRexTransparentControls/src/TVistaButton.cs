@@ -343,12 +343,11 @@ namespace EvreRex.TransparentControls
 		[Obsolete("Please use TextMarginTop and TextMarginBottom property instead.")]
 		public int			TextMarginTopBottom
 		{
-			// The getter reports only the top margin. The setter writes both, but it does nothing
-			// when the top margin already equals the value, even if the bottom margin differs.
+			// The getter reports only the top margin. The setter writes both.
 			get { return TextMarginTop; }
 			set 
 			{ 
-				if (TextMarginTop != value)
+				if (TextMarginTop != value || TextMarginBottom != value)
 				{
 					TextMarginTop = value;
 					TextMarginBottom = value;
@@ -368,7 +367,7 @@ namespace EvreRex.TransparentControls
 			get { return TextMarginLeft; }
 			set 
 			{ 
-				if (TextMarginLeft != value)
+				if (TextMarginLeft != value || TextMarginRight != value)
 				{
 					TextMarginLeft = value;
 					TextMarginRight = value;
@@ -385,7 +384,7 @@ namespace EvreRex.TransparentControls
 		#region Public Methods
 
 		/// <summary>
-		/// The button shows as pressed straight away. Click and release run on a thread-pool timer
+		/// The button shows as pressed straight away. Click and release follow on the UI thread
 		/// after the timeout, with negative values treated as 0, and do not run at all while the
 		/// button is disabled.
 		/// </summary>
@@ -395,7 +394,9 @@ namespace EvreRex.TransparentControls
                 return;
             OnMouseDownSimulate();
             // The period is Timeout.Infinite, so the callback fires only once. A new call replaces
-            // the stored timer reference.
+            // the stored timer, and the one it replaces is released.
+            if (m_Timer != null)
+                m_Timer.Dispose();
             m_Timer = new System.Threading.Timer(new TimerCallback(mm__onTimeoutDefault), null, Math.Max(0, nPressedTimeout), Timeout.Infinite);
         }
 
@@ -438,6 +439,8 @@ namespace EvreRex.TransparentControls
 			if (disposing)
 			{
 				_DisposeInstanceObjectTypes();
+				if (m_Timer != null)
+					m_Timer.Dispose();
 			}
 
 			m_Disposed = true;
@@ -695,10 +698,15 @@ namespace EvreRex.TransparentControls
 		}
 
 		/// <summary>
-		/// This runs on a timer thread, not on the UI thread.
+		/// The timer fires on a thread-pool thread; the click is passed on to the UI thread.
 		/// </summary>
 		private void mm__onTimeoutDefault(object obj)
 		{
+			if (InvokeRequired)
+			{
+				BeginInvoke(new TimerCallback(mm__onTimeoutDefault), obj);
+				return;
+			}
 			OnClick(EventArgs.Empty);
 			OnMouseUpSimulate();
 		}

@@ -166,10 +166,16 @@ namespace FrontEnd.Tests
                     Assert.True(textPixels > 10);
                 }
 
-                var clicked = new ManualResetEvent(false);
-                button.Click += (sender, e) => clicked.Set();
+                var handle = button.Handle;
+                Thread clickThread = null;
+                button.Click += (sender, e) => clickThread = Thread.CurrentThread;
                 button.PerformClick(0);
-                Assert.True(clicked.WaitOne(2000));
+                for (var i = 0; i < 200 && clickThread == null; i++)
+                {
+                    Thread.Sleep(10);
+                    Application.DoEvents();
+                }
+                Assert.Same(Thread.CurrentThread, clickThread);
             }
         }
 
