@@ -761,24 +761,34 @@ namespace EvreRex.TextViewer
 
         /// <summary>
         /// The timer is disposed first so no new step is scheduled while the buffers are released.
+        /// Those managed objects are left to their own finalizers when called from this one.
         /// mIsDisposed turns any repeat call into a no-op.
         /// </summary>
         protected virtual void Dispose(Boolean bDisposing)
         {
             if (!mIsDisposed)
             {
-                if (mAnimationTimer != null)
+                if (bDisposing)
                 {
-                    mAnimationTimer.Dispose();
-                    mAnimationTimer = null;
-                }
+                    if (mAnimationTimer != null)
+                    {
+                        mAnimationTimer.Dispose();
+                        mAnimationTimer = null;
+                    }
 
-                this.ResetIfNotInvoking();
+                    this.ResetIfNotInvoking();
 
-                if (mDrawingHelper != null)
-                {
-                    mDrawingHelper.Dispose();
-                    mDrawingHelper = null;
+                    if (mDrawingHelper != null)
+                    {
+                        mDrawingHelper.Dispose();
+                        mDrawingHelper = null;
+                    }
+
+                    // The parent outlives this bar, so its Resize handler is detached.
+                    if (mParent is Control)
+                    {
+                        ((Control)mParent).Resize -= new EventHandler(ScrollableParent_Resize);
+                    }
                 }
 
                 mIsDisposed = true;
