@@ -222,8 +222,8 @@ namespace EvreRex.TransparentControls
         }
 
         /// <summary>
-        /// Disposes any current image first. A redraw is requested only when a resource name is
-        /// given, so passing an empty name clears the image without a repaint.
+        /// Disposes any current image first, so an empty name clears the image. A redraw is
+        /// requested when aRepaintRequired is set.
         /// </summary>
         public void LoadImageResxFromAssembly(System.Reflection.Assembly anAssembly, string aResourceName, bool aRepaintRequired)
         {
@@ -235,13 +235,17 @@ namespace EvreRex.TransparentControls
             if (!string.IsNullOrEmpty(aResourceName))
             {
                 imageInDesignTime = new PngImage();
-                imageInDesignTime.LoadImageFromAssembly(anAssembly, aResourceName);
+                imageInDesignTime.SetImageFromResx(anAssembly, aResourceName);
+            }
+            if (aRepaintRequired)
+            {
                 RedrawBackground();
             }
         }
 
         /// <summary>
-        /// Kept for older designer code. It forwards to ImageResx and is never serialized.
+        /// Kept for older designer code. It loads from the assembly whose code sets it, as ImageResx
+        /// does, and is never serialized.
         /// </summary>
         [System.ObsoleteAttribute("Please use ImageResx property.")]
         public string TransparentImageResourceName
@@ -249,7 +253,7 @@ namespace EvreRex.TransparentControls
             get { return ImageResx; }
             set
             {
-                ImageResx = value;
+                LoadImageResxFromAssembly(System.Reflection.Assembly.GetCallingAssembly(), value);
             }
         }
 
@@ -349,7 +353,7 @@ namespace EvreRex.TransparentControls
         /// <summary>
         /// Does nothing for null or empty data. It loads only when running on Windows CE; on any
         /// other platform the call has no effect and the current image is kept. On Windows CE the
-        /// old image is always disposed first.
+        /// old image is replaced once the new one has loaded.
         /// </summary>
         public void LoadImageFromArray(byte[] aData)
         {
@@ -361,22 +365,22 @@ namespace EvreRex.TransparentControls
             var runningPlatform = System.Environment.OSVersion.Platform;
             if (runningPlatform == System.PlatformID.WinCE)
             {
-                if (imageInDesignTime != null)
-                {
-                    imageInDesignTime.Dispose();
-                    imageInDesignTime = null;
-                }
-
-                imageInDesignTime = new PngImage();
-                // If loading fails, a message box is shown and no redraw is requested. The new
-                // PngImage stays assigned, and the old image is already gone.
+                PngImage loadedImage = new PngImage();
+                // If loading fails, a message box is shown, no redraw is requested and the old
+                // image stays.
                 try
                 {
-                    imageInDesignTime.LoadImageFromArray(aData);
+                    loadedImage.LoadImageFromArray(aData);
+                    if (imageInDesignTime != null)
+                    {
+                        imageInDesignTime.Dispose();
+                    }
+                    imageInDesignTime = loadedImage;
                     RedrawBackground();
                 }
                 catch
                 {
+                    loadedImage.Dispose();
                     System.Windows.Forms.MessageBox.Show("Cannot load image from the array!");
                 }
             }

@@ -215,6 +215,16 @@ namespace FrontEnd.Tests
                     }
                     Assert.True(dark > 5);
                 }
+
+#pragma warning disable 618
+                box.TransparentImageResourceName = "picture.png";
+#pragma warning restore 618
+                box.Text = "";
+                box.ImageAlignment = Alignment.MiddleCenter;
+                using (var bitmap = Render.Control(box))
+                {
+                    Assert.NotEqual(Color.White.ToArgb(), bitmap.GetPixel(30, 20).ToArgb());
+                }
             }
         }
 
