@@ -56,12 +56,10 @@ internal sealed class GradientRenderer
         double fwd = wd;
         if (gradientDirection == GradientDirection.TopToBottom)
         {
-            // The loop includes gh itself, so the last line lands on the bottom edge with exactly
-            // the end color. Example: gh=4 draws the lines at 0, 0.25, 0.5, 0.75 and 1.
-            for (int zi = 0; zi <= gh; ++zi)
+            // One line per row inside the rectangle, as the native fill: gh=4 draws the lines at
+            // 0, 0.25, 0.5 and 0.75. A height of zero draws nothing.
+            for (int zi = 0; zi < gh; ++zi)
             {
-                // With a height of zero this divides 0 by 0 and gives NaN, which makes the int
-                // cast undefined.
                 double percent = zi / fgh;
                 int red = (int)(colorStart.R + (colorEnd.R - colorStart.R) * percent);
                 int green = (int)(colorStart.G + (colorEnd.G - colorStart.G) * percent);
@@ -69,12 +67,12 @@ internal sealed class GradientRenderer
                 Color grad = Color.FromArgb(red, green, blue);
                 using (Pen pen = new Pen(grad))
                     gx.DrawLine(pen, gradientRectangle.X, gradientRectangle.Y + zi,
-                        gradientRectangle.X + gradientRectangle.Width, gradientRectangle.Y + zi);
+                        gradientRectangle.Right - 1, gradientRectangle.Y + zi);
             }
         }
         else
         {
-            for (int zi = 0; zi <= wd; ++zi)
+            for (int zi = 0; zi < wd; ++zi)
             {
                 double percent = zi / fwd;
                 int red = (int)(colorStart.R + (colorEnd.R - colorStart.R) * percent);
@@ -83,7 +81,7 @@ internal sealed class GradientRenderer
                 Color grad = Color.FromArgb(red, green, blue);
                 using (Pen pen = new Pen(grad))
                     gx.DrawLine(pen, gradientRectangle.X + zi, gradientRectangle.Y,
-                    gradientRectangle.X + zi, gradientRectangle.Y + gradientRectangle.Height);
+                    gradientRectangle.X + zi, gradientRectangle.Bottom - 1);
             }
         }
 
@@ -115,9 +113,12 @@ internal sealed class GradientRenderer
         {
             try
             {
-                // The bool result is ignored, so only an exception, such as a missing entry point,
-                // triggers the fallback.
-                FillGradientNative(gx, gradientRectangle, colorStart, colorEnd, gradientDirection);
+                // An exception, such as a missing entry point, turns the managed path on for good;
+                // a native call that draws nothing falls back for this call alone.
+                if (!FillGradientNative(gx, gradientRectangle, colorStart, colorEnd, gradientDirection))
+                {
+                    FillGradientManaged(gx, gradientRectangle, colorStart, colorEnd, gradientDirection);
+                }
             }
             catch (Exception)
             {
@@ -127,7 +128,7 @@ internal sealed class GradientRenderer
             }
         }
 
-        // Always returns true, whichever path ran.
+        // Returns true, whichever path drew the gradient.
         return true;
     }
     #endregion

@@ -21,6 +21,11 @@ internal sealed class InkRenderer : IDisposable
 	/// </summary>
 	private static IntPtr token;
 
+	/// <summary>
+	/// The renderers not yet disposed; the shared context is shut down with the last of them.
+	/// </summary>
+	private static int instances;
+
 	private SmoothingMode smoothingMode;
 
 	private bool disposed;
@@ -34,6 +39,7 @@ internal sealed class InkRenderer : IDisposable
 		{
 			Platform.Startup(out token, new ContextOptions(), out startupOutput);
 		}
+		InkRenderer.instances++;
 	}
 
 	/// <summary>
@@ -386,8 +392,7 @@ internal sealed class InkRenderer : IDisposable
 		using (ImageAttributes canvas = new ImageAttributes(hdc))
 		{
 			canvas.SetSmoothingMode(smoothingMode);
-			// Always builds a left-to-right gradient; the direction argument is not used here.
-			ColorStopCollection stops = this.CreateColorStops(ink, GradientFillDirection.LeftToRight);
+			ColorStopCollection stops = this.CreateColorStops(ink, direction);
 			float num = radius;
 			// Capped at half the width: width 11 gives at most 5.
 			if (radius > ((float) (bounds.Width / 2)))
@@ -436,8 +441,7 @@ internal sealed class InkRenderer : IDisposable
 	private void FillInkCapsuleManaged(Graphics graphics, Rectangle bounds, float radius, InkColor ink, Color borderColor, float borderWidth, GradientFillDirection direction)
 	{
 		InkShapeKind kind = InkShapeKind.SquareCap;
-		// Border width is fixed at 1 on this path, whatever borderWidth is.
-		ShapeApi.FillShape(graphics, bounds, (int) radius, kind, ink, borderColor, 1f, direction);
+		ShapeApi.FillShape(graphics, bounds, (int) radius, kind, ink, borderColor, borderWidth, direction);
 	}
 
 	private void FillInkRectangleNative(Graphics graphics, Rectangle bounds, float radius, InkColor ink, Color borderColor, float borderWidth, GradientFillDirection direction)
@@ -469,8 +473,7 @@ internal sealed class InkRenderer : IDisposable
 	private void FillInkRectangleManaged(Graphics graphics, Rectangle bounds, float radius, InkColor ink, Color borderColor, float borderWidth, GradientFillDirection direction)
 	{
 		InkShapeKind kind = InkShapeKind.CapTriangle;
-		// Border width is fixed at 1 on this path, whatever borderWidth is.
-		ShapeApi.FillShape(graphics, bounds, (int) radius, kind, ink, borderColor, 1f, direction);
+		ShapeApi.FillShape(graphics, bounds, (int) radius, kind, ink, borderColor, borderWidth, direction);
 	}
 
 	private void FillInkShapeNative(Graphics graphics, Rectangle bounds, float radius, InkColor ink, Color borderColor, float borderWidth, GradientFillDirection direction)
@@ -479,10 +482,10 @@ internal sealed class InkRenderer : IDisposable
 		IntPtr hdc = graphics.GetHdc();
 		using (ImageAttributes canvas = new ImageAttributes(hdc))
 		{
-			// The fill runs before the smoothing mode is set, so only the border gets that mode.
+			// The smoothing mode is set first, so the fill gets it as well as the border.
+			canvas.SetSmoothingMode(smoothingMode);
 			ColorStopCollection stops = this.CreateColorStops(ink, direction);
 			canvas.FillRoundedRectangle(stops, rectangleF, radius);
-			canvas.SetSmoothingMode(smoothingMode);
 			if (!Color.Transparent.Equals(borderColor))
 			{
 				using (NativePen pen = new NativePen(borderColor, borderWidth))
@@ -602,11 +605,12 @@ internal sealed class InkRenderer : IDisposable
 	}
 
 	/// <summary>
-	/// Shuts down the shared native context once per instance; later calls only mark it disposed.
+	/// Shuts down the shared native context when the last renderer is disposed; later calls only
+	/// mark it disposed.
 	/// </summary>
 	protected void Dispose2(bool disposing)
 	{
-		if (!disposed && !InkRenderer.forceManaged && (InkRenderer.token != IntPtr.Zero))
+		if (!disposed && (--InkRenderer.instances == 0) && !InkRenderer.forceManaged && (InkRenderer.token != IntPtr.Zero))
 		{
 			Platform.Shutdown(InkRenderer.token);
 			InkRenderer.token = IntPtr.Zero;

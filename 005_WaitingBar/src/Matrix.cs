@@ -21,9 +21,9 @@ internal sealed class Matrix
 	}
 
 	/// <summary>
-	/// Copies the six elements of another matrix into this one.
+	/// Creates a native matrix and copies the six elements of another matrix into it.
 	/// </summary>
-	private Matrix(Matrix other)
+	private Matrix(Matrix other) : this()
 	{
 		float[] elements = new float[6];
 		other.GetElements(elements);

@@ -32,8 +32,8 @@ sealed class VignetteRenderer
 	}
 
 	/// <summary>
-	/// The bounds region is copied into a bitmap at the origin, shaded, and then drawn onto the
-	/// target at its top-left corner.
+	/// The bounds region is copied into a bitmap at the origin, shaded, and then drawn back onto
+	/// the target at the same position.
 	/// </summary>
 	internal static void ApplyVignetteInPlace(Bitmap target, Rectangle bounds, Color centerColor, Color edgeColor)
 	{
@@ -46,7 +46,7 @@ sealed class VignetteRenderer
 			ApplyVignette(bitmap, centerColor, edgeColor);
 			using (Graphics graphics2 = Graphics.FromImage(target))
 			{
-				graphics2.DrawImage(bitmap, 0, 0);
+				graphics2.DrawImage(bitmap, bounds.X, bounds.Y);
 			}
 		}
 	}
@@ -232,11 +232,8 @@ static class GdiResourceCache
 
 	public static Pen GetPen(Color color, float width)
 	{
-		// The colour is shifted left by 8, which drops its top byte, and the width is truncated to
-		// a whole number. So pens differing only in alpha or in the fraction of their width share
-		// one cache entry and get the first pen created.
-		int key = color.ToArgb() << 8;
-		key += (int)width;
+		// The whole colour, alpha included, and the exact width make the key.
+		Tuple<int, float> key = Tuple.Create(color.ToArgb(), width);
 		if (pens[key] is Pen)
 		{
 			return (Pen)pens[key];

@@ -112,14 +112,16 @@ namespace FrontEnd.Tests
                 bar.Maximum = 80;
                 Assert.Equal(80, bar.Value);
                 bar.Minimum = 90;
-                bar.Maximum = 90;
+                Assert.Equal(0, bar.Minimum);
+                bar.Minimum = 70;
+                bar.Maximum = 70;
                 Assert.Equal(80, bar.Maximum);
-                Assert.Equal(90, bar.Minimum);
-                Assert.Equal(90, bar.Value);
+                Assert.Equal(70, bar.Minimum);
+                Assert.Equal(80, bar.Value);
                 bar.Minimum = -1;
-                Assert.Equal(90, bar.Minimum);
+                Assert.Equal(70, bar.Minimum);
                 bar.Value = 10;
-                Assert.Equal(90, bar.Value);
+                Assert.Equal(70, bar.Value);
             }
         }
 
@@ -158,6 +160,81 @@ namespace FrontEnd.Tests
                 Assert.True(managed.GetPixel(50, 5).R > 150);
                 Assert.True(managed.GetPixel(50, 54).B > 150);
             }
+        }
+
+        [Fact]
+        public void TextMarginsCompareByValueAndKeepTheirUnitsWhenReadBackOrClonedAtAnyScale()
+        {
+            var scale = Margins.GetScaleFactor();
+            Margins.SetScaleFactor(new SizeF(1.5f, 2f));
+            try
+            {
+                var margins = new Margins(4, 3, 2, 10);
+                margins.Left = margins.Left;
+                margins.Bottom = margins.Bottom;
+                Assert.True(margins.Equals(margins));
+                Assert.Equal(new Margins(4, 3, 2, 10), margins);
+                Assert.Equal(margins, margins.Clone());
+            }
+            finally
+            {
+                Margins.SetScaleFactor(scale);
+            }
+        }
+
+        [Fact]
+        public void ManagedGradientFillsItsRectangleAndDrawsNothingWhenItHasNoHeight()
+        {
+            using (var bitmap = new Bitmap(20, 20))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.White);
+                GradientRenderer.FillGradient(graphics, new Rectangle(5, 5, 10, 0), Color.Red, Color.Blue, GradientRenderer.GradientDirection.TopToBottom);
+                GradientRenderer.FillGradient(graphics, new Rectangle(5, 5, 0, 10), Color.Red, Color.Blue, GradientRenderer.GradientDirection.LeftToRight);
+                Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(5, 5).ToArgb());
+                GradientRenderer.FillGradient(graphics, new Rectangle(5, 5, 10, 10), Color.Red, Color.Blue, GradientRenderer.GradientDirection.TopToBottom);
+                Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(8, 5).ToArgb());
+                Assert.True(bitmap.GetPixel(8, 14).B > 200);
+            }
+        }
+
+        [Fact]
+        public void VignetteShadesTheBoundsInPlaceAndKeepsTheImageAtATransparentEdge()
+        {
+            using (var target = new Bitmap(40, 20))
+            {
+                using (var graphics = Graphics.FromImage(target))
+                {
+                    graphics.Clear(Color.Green);
+                }
+                VignetteRenderer.ApplyVignetteInPlace(target, new Rectangle(20, 0, 20, 20), Color.White, Color.Transparent);
+                Assert.Equal(Color.Green.ToArgb(), target.GetPixel(9, 10).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), target.GetPixel(29, 9).ToArgb());
+                Assert.Equal(Color.Green.ToArgb(), target.GetPixel(39, 19).ToArgb());
+                var between = target.GetPixel(34, 9);
+                Assert.True(between.R > 0 && between.R < 255 && between.G > 128, between.ToString());
+            }
+        }
+
+        [Fact]
+        public void PensAreCachedByTheirWholeColourAndExactWidth()
+        {
+            Assert.Same(GdiResourceCache.GetPen(Color.Red, 2f), GdiResourceCache.GetPen(Color.Red, 2f));
+            var translucent = GdiResourceCache.GetPen(Color.FromArgb(100, Color.Red), 2f);
+            Assert.Equal(100, translucent.Color.A);
+            Assert.Equal(2.5f, GdiResourceCache.GetPen(Color.Red, 2.5f).Width);
+        }
+
+        [Fact]
+        public void ACopiedMatrixHoldsTheElementsOfTheOriginal()
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var floats = new[] { typeof(float), typeof(float), typeof(float), typeof(float), typeof(float), typeof(float) };
+            var original = typeof(Matrix).GetConstructor(flags, null, floats, null).Invoke(new object[] { 1f, 2f, 3f, 4f, 5f, 6f });
+            var copy = typeof(Matrix).GetConstructor(flags, null, new[] { typeof(Matrix) }, null).Invoke(new[] { original });
+            var elements = new float[6];
+            typeof(Matrix).GetMethod("GetElements", flags).Invoke(copy, new object[] { elements });
+            Assert.Equal(new[] { 1f, 2f, 3f, 4f, 5f, 6f }, elements);
         }
 
         [Fact]

@@ -259,19 +259,27 @@ namespace EvreRex.WaitingBar
         {
             base.OnParentChanged(e);
 
-            // The handler is never removed, so changing parents more than once leaves handlers
-            // attached to earlier parents.
-            if (Parent is INotifyPropertyChanged)
+            // The handler moves from the earlier parent to the new one.
+            if (m_NotifyingParent != null)
             {
-                INotifyPropertyChanged notifyChanged = Parent as INotifyPropertyChanged;
-                notifyChanged.PropertyChanged += delegate(object sender, PropertyChangedEventArgs ex)
-                {
-                    // Only the watched property name forces a redraw of the background.
-                    if (ex.PropertyName.Equals(StringResources.GetString(-1910916474)))
-                    {
-                        OnParentGraphicsChanged(sender, ex);
-                    }
-                };
+                m_NotifyingParent.PropertyChanged -= Parent_PropertyChanged;
+            }
+            m_NotifyingParent = Parent as INotifyPropertyChanged;
+            if (m_NotifyingParent != null)
+            {
+                m_NotifyingParent.PropertyChanged += Parent_PropertyChanged;
+            }
+        }
+
+        private INotifyPropertyChanged m_NotifyingParent;
+
+        private void Parent_PropertyChanged(object sender, PropertyChangedEventArgs ex)
+        {
+            // Only the watched property name, or none for all properties, forces a redraw of the
+            // background.
+            if (string.IsNullOrEmpty(ex.PropertyName) || ex.PropertyName.Equals(StringResources.GetString(-1910916474)))
+            {
+                OnParentGraphicsChanged(sender, ex);
             }
         }
         /// <summary>

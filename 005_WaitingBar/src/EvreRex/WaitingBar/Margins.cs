@@ -64,14 +64,12 @@ namespace EvreRex.WaitingBar
         {
             get
             {
-                // The stored value is unscaled, and the value read is scaled. Example: left=4 at a
-                // scale of 1.5 reads as 6.
-                return (int)(this.left * _SizeF.Width);
+                // The value is unscaled; the control scales it by GetScaleFactor when drawing.
+                // Example: left=4 at a scale of 1.5 is drawn as 6.
+                return this.left;
             }
             set
             {
-                // Compares against the unscaled field, so writing back a scaled value that was
-                // read can change the stored margin.
                 if (value != this.left)
                 {
                     // Negative values are clamped to 0. An event is raised only when the stored
@@ -97,7 +95,7 @@ namespace EvreRex.WaitingBar
         {
             get
             {
-                return (int)(this.right * _SizeF.Width);
+                return this.right;
             }
             set
             {
@@ -124,7 +122,7 @@ namespace EvreRex.WaitingBar
         {
             get
             {
-                return (int)(this.top * _SizeF.Height);
+                return this.top;
             }
             set
             {
@@ -151,7 +149,7 @@ namespace EvreRex.WaitingBar
         {
             get
             {
-                return (int)(this.bottom * _SizeF.Height);
+                return this.bottom;
             }
             set
             {
@@ -177,15 +175,20 @@ namespace EvreRex.WaitingBar
 
         public override string ToString()
         {
-            // Order is bottom, left, right, top, all scaled.
+            // Order is bottom, left, right, top, all unscaled.
             return Bottom.ToString() + StringResources.GetString(-1910916585) + Left.ToString() + StringResources.GetString(-1910916585) + Right.ToString() + StringResources.GetString(-1910916585) + Top.ToString();
         }
 
 
         public override bool Equals(object obj)
         {
-            // Always false, even for the same instance.
-            return false;
+            Margins other = obj as Margins;
+            return other != null && other.left == left && other.top == top && other.right == right && other.bottom == bottom;
+        }
+
+        public override int GetHashCode()
+        {
+            return ((left * 31 + top) * 31 + right) * 31 + bottom;
         }
 
 
@@ -216,11 +219,8 @@ namespace EvreRex.WaitingBar
         /// <returns>A new instance with the values of this instance.</returns>
         public Margins Clone()
         {
-            // Passes scaled values into the constructor, so the clone stores the already-scaled
-            // numbers and gets scaled again when read.
+            // The clone starts with no subscribers of its own.
             Margins clone = new Margins(this.Left, this.Top, this.Right, this.Bottom);
-            // The clone shares the same subscribers, so they receive changes from both instances.
-            clone.propertyChanged = this.propertyChanged;
             return clone;
         }
 

@@ -26,13 +26,8 @@ namespace EvreRex.WaitingBar
             m_BackColorTop = DefaultWaitImageColor;
             LineColor = DefaultLSideColor;
 
+            // The setter hooks TextMargins_PropertyChanged to these margins.
             TextMargins = new Margins(3, 3, 3, 15);
-            // Margin edits change the text layout rectangle, so they are routed through the size
-            // flag to drop the cached gradient bitmap.
-            TextMargins.PropertyChanged += (sender, e) =>
-            {
-                OnChangedProperty(RedrawFlags.ControlSize);
-            };
 
             TextAlignment = DefaultTextAlignment;
 
@@ -215,8 +210,8 @@ namespace EvreRex.WaitingBar
             get { return this.m_ValueMin; }
             set
             {
-                //同じか、0より小さい値なら処理は行わない
-                if ((this.m_ValueMin == value) || (0 > value))
+                //同じか、0より小さい値か、最大値以上なら処理は行わない
+                if ((this.m_ValueMin == value) || (0 > value) || (this.m_ValueMax <= value))
                 {
                     return;
                 }
@@ -441,10 +436,27 @@ namespace EvreRex.WaitingBar
                 {
                     return;
                 }
-                // Replacing the instance does not move the PropertyChanged handler from the
-                // constructor, and no redraw is triggered here.
+                // The change handler moves to the new instance, and the text is laid out again.
+                if (this.m_TextMargin != null)
+                {
+                    this.m_TextMargin.PropertyChanged -= TextMargins_PropertyChanged;
+                }
                 this.m_TextMargin = value;
+                if (value != null)
+                {
+                    value.PropertyChanged += TextMargins_PropertyChanged;
+                }
+                OnChangedProperty(RedrawFlags.ControlSize);
             }
+        }
+
+        /// <summary>
+        /// Margin edits change the text layout rectangle, so they are routed through the size
+        /// flag to drop the cached gradient bitmap.
+        /// </summary>
+        private void TextMargins_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            OnChangedProperty(RedrawFlags.ControlSize);
         }
 
         /// <summary>
@@ -720,10 +732,13 @@ namespace EvreRex.WaitingBar
             }
             // Layout rectangle inside the margins; with the default margins (3, 3, 3, 15) and a
             // 200x50 control it is 194x32 at (3, 3).
-            Rectangle r = new Rectangle(TextMargins.Left
-                                        , TextMargins.Top
-                                        , this.Width - TextMargins.Left - TextMargins.Right
-                                        , this.Height - TextMargins.Bottom - TextMargins.Top);
+            SizeF scale = Margins.GetScaleFactor();
+            int left = (int)(TextMargins.Left * scale.Width);
+            int top = (int)(TextMargins.Top * scale.Height);
+            Rectangle r = new Rectangle(left
+                                        , top
+                                        , this.Width - left - (int)(TextMargins.Right * scale.Width)
+                                        , this.Height - (int)(TextMargins.Bottom * scale.Height) - top);
 
             // バーの横の長さに合わせてテキストを改行処理する
             string[] lines = TextWrapper.ResizeText(e, this.Font, this.Text, r.Width);
