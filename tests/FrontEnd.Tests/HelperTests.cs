@@ -64,6 +64,10 @@ namespace FrontEnd.Tests
                 Assert.Equal(entry.Stopped, loaded.Stopped);
                 Assert.Equal(42, loaded.Prints);
                 Assert.Equal("op", loaded.UserName);
+
+                File.WriteAllText(path, "<JobHistoryEntry><Prints>many");
+                Assert.Null(Helper.LoadXml<JobHistoryEntry>(path));
+                Assert.True(Helper.SaveXml(entry, path));
             }
             finally
             {

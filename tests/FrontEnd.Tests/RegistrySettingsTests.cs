@@ -155,6 +155,34 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void AnAsianKeyboardRegistersItsInputMethodEachTimeItIsSelected()
+        {
+            Track(Registry.CurrentUser, @"keyboard layout\Preload\10");
+            Track(Registry.CurrentUser, @"ControlPanel\Sip");
+            Track(Registry.LocalMachine, @"HARDWARE\DEVICEMAP\KEYBD");
+            Track(Registry.LocalMachine, @"Software\Microsoft\FontLink\SkipTable");
+            Track(Registry.ClassesRoot, @"CLSID\{8D018493-3945-4c6a-A3B1-BABAEEC568D6}\IsSIPInputMethod");
+            Track(Registry.ClassesRoot, @"CLSID\{1D07E4B2-DFAC-11D1-A2E5-0000F8757270}\IsSIPInputMethod");
+            Track(Registry.ClassesRoot, @"CLSID\{28BD0FFF-23E2-4976-A685-C419CB8011DC}\IsSIPInputMethod");
+            Track(Registry.ClassesRoot, @"CLSID\{E18BFD41-BEB8-11D1-8F9F-00AA00B58D45}\IsSIPInputMethod");
+            // A failure would stop in a message box, so the selections run on a thread of their own.
+            var selections = new System.Threading.Thread(() =>
+            {
+                RegistrySettings.AsiaKeyboardToRegistry("KoreanKeyboard");
+                RegistrySettings.AsiaKeyboardToRegistry("JapanKeyboard");
+                RegistrySettings.AsiaKeyboardToRegistry("KoreanKeyboard");
+            }) { IsBackground = true };
+            selections.Start();
+            Assert.True(selections.Join(10000));
+            using (var korean = Registry.ClassesRoot.OpenSubKey(@"CLSID\{8D018493-3945-4c6a-A3B1-BABAEEC568D6}"))
+            using (var japanese = Registry.ClassesRoot.OpenSubKey(@"CLSID\{1D07E4B2-DFAC-11D1-A2E5-0000F8757270}"))
+            {
+                Assert.Equal("KoreanKeyboard", korean.GetValue(""));
+                Assert.Null(japanese.GetValue(""));
+            }
+        }
+
+        [Fact]
         public void FlagsAreReadAsTheDeviceStoresThem()
         {
             Assert.True(RegistrySettings.GetUniScribe());

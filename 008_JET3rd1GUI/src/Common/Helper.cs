@@ -153,11 +153,11 @@ namespace JET3rd1GUI.Common
             try
             {
                 var serializer = new XmlSerializer(typeof(T));
-                // The writer is not disposed if serialization throws, so the file handle stays
-                // open until finalization and a partial file may remain.
-                TextWriter textWriter = new StreamWriter(path);
-                serializer.Serialize(textWriter, instanceToSave);
-                textWriter.Close();
+                // The writer is closed even if serialization throws.
+                using (TextWriter textWriter = new StreamWriter(path))
+                {
+                    serializer.Serialize(textWriter, instanceToSave);
+                }
                 return true;
             }
             catch (Exception)
@@ -177,9 +177,10 @@ namespace JET3rd1GUI.Common
             // Unlike SaveXml, exceptions here propagate to the caller, so a thread running this
             // must handle them itself.
             var serializer = new XmlSerializer(typeof(T));
-            TextWriter textWriter = new StreamWriter(path);
-            serializer.Serialize(textWriter, instanceToSave);
-            textWriter.Close();
+            using (TextWriter textWriter = new StreamWriter(path))
+            {
+                serializer.Serialize(textWriter, instanceToSave);
+            }
         }
 
         /// <summary>
@@ -195,12 +196,11 @@ namespace JET3rd1GUI.Common
                 if (File.Exists(path))
                 {
                     var serializer = new XmlSerializer(typeof(T));
-                    // If deserialization throws, the stream is left open and the file stays locked
-                    // until the stream is finalized.
-                    var fileStream = new FileStream(path, FileMode.Open);
-                    var returnInstance = (T)serializer.Deserialize(fileStream);
-                    fileStream.Close();
-                    return returnInstance;
+                    // The stream is closed even if deserialization throws.
+                    using (var fileStream = new FileStream(path, FileMode.Open))
+                    {
+                        return (T)serializer.Deserialize(fileStream);
+                    }
                 }
                 else
                 {

@@ -1553,10 +1553,8 @@ namespace JET3rd1GUI.Common
           Sip_BasicSet.SetValue("DefaultIm", "{8D018493-3945-4c6a-A3B1-BABAEEC568D6}", RegistryValueKind.String);
           HelpMethode_Fontlink_Items(Fontlink, "\\Windows\\malgun.ttf,GulimChe");
           FontSkipTable.SetValue("Tahoma", "005c", RegistryValueKind.String);
-          // DeleteValue without the false argument throws if the value is absent. That exception
-          // ends the method in the message box and skips the flushes below.
-          FontSkipTable.DeleteValue("Arial");
-          FontSkipTable.DeleteValue("Courier new");
+          FontSkipTable.DeleteValue("Arial", false);
+          FontSkipTable.DeleteValue("Courier new", false);
           CLSID_1.SetValue("", "KoreanKeyboard", RegistryValueKind.String);
           CLSID_1.SetValue("KBMode", 5, RegistryValueKind.DWord);
           CLSID_1_DefaultIcon.SetValue("", "\\windows\\msimk.dll,0", RegistryValueKind.String);
@@ -1576,8 +1574,8 @@ namespace JET3rd1GUI.Common
           Sip_BasicSet.SetValue("DefaultIm", "{1D07E4B2-DFAC-11D1-A2E5-0000F8757270}", RegistryValueKind.String);
           HelpMethode_Fontlink_Items(Fontlink, "\\windows\\msgothic.ttc,MS PGothic");
           FontSkipTable.SetValue("Tahoma", "005c", RegistryValueKind.String);
-          FontSkipTable.DeleteValue("Arial");
-          FontSkipTable.DeleteValue("Courier new");
+          FontSkipTable.DeleteValue("Arial", false);
+          FontSkipTable.DeleteValue("Courier new", false);
           CLSID_3.SetValue("", "JapanKeyboard", RegistryValueKind.String);
           CLSID_3.SetValue("KBMode", 2, RegistryValueKind.DWord);
           CLSID_3_DefaultIcon.SetValue("", "\\windows\\mskana.dll,0", RegistryValueKind.String);
@@ -1591,6 +1589,9 @@ namespace JET3rd1GUI.Common
         Preload_1.Flush();
         Preload_4.Flush();
         Preload_2.Flush();
+        Preload_10.Flush();
+        Fontlink.Flush();
+        FontSkipTable.Flush();
         Sip_BasicSet.Flush();
         KeyboardMatix.Flush();
         ClsId_BasicSet.Flush();
@@ -1604,6 +1605,9 @@ namespace JET3rd1GUI.Common
         Preload_1.Close();
         Preload_4.Close();
         Preload_2.Close();
+        Preload_10.Close();
+        Fontlink.Close();
+        FontSkipTable.Close();
         Sip_BasicSet.Close();
         KeyboardMatix.Close();
         ClsId_BasicSet.Close();
