@@ -106,6 +106,8 @@ namespace JET3rd1GUI.Common
                 }
             });
 
+            // A probe still hanging after the join timeout must not keep the application alive.
+            t.IsBackground = true;
             t.Start();
 
             // If the thread was joined without timeout the network works
@@ -151,6 +153,8 @@ namespace JET3rd1GUI.Common
                 }
             });
 
+            // A probe still hanging after the join timeout must not keep the application alive.
+            t.IsBackground = true;
             t.Start();
 
             // If the thread was joined without timeout the network works
