@@ -254,10 +254,9 @@ namespace SoltaLin.Translation
                 if (!messages.ContainsKey(language))
                     LoadLanguage(language);
 
-                // Throws if the load failed. The catch below then leaves the message empty, so the
-                // id name is returned.
-                Dictionary<DrariVexMessage, String> mess = messages[language];
-                if (mess.ContainsKey(messageId))
+                // If the load failed, the English text below is used.
+                Dictionary<DrariVexMessage, String> mess;
+                if (messages.TryGetValue(language, out mess) && mess.ContainsKey(messageId))
                     message = mess[messageId];
 
                 // An empty or missing translation falls back to English.
@@ -317,8 +316,8 @@ namespace SoltaLin.Translation
         }
 
         /// <summary>
-        /// Unlike the message lookup, this returns the id name when the language never loaded. It
-        /// throws when English errors are needed but were never loaded.
+        /// Unlike the message lookup, this returns the id name when the language never loaded, and
+        /// also when English errors are needed but were never loaded.
         /// </summary>
         public String GetMessage(DrariVexError messageId, SoltaLins language, bool newLine, params String[] arg)
         {
@@ -333,15 +332,13 @@ namespace SoltaLin.Translation
                     message = errs[messageId];
                     if (String.IsNullOrEmpty(message))
                     {
-                        errs = errors[SoltaLins.English];
-                        if (errs.ContainsKey(messageId))
+                        if (errors.TryGetValue(SoltaLins.English, out errs) && errs.ContainsKey(messageId))
                             message = errs[messageId];
                     }
                 }
                 else
                 {
-                    errs = errors[SoltaLins.English];
-                    if (errs.ContainsKey(messageId))
+                    if (errors.TryGetValue(SoltaLins.English, out errs) && errs.ContainsKey(messageId))
                         message = errs[messageId];
                 }
                 message = message.TrimStart((Char[])null);
@@ -395,7 +392,6 @@ namespace SoltaLin.Translation
                 case SoltaLins.Dutch:
                 case SoltaLins.Portuguese:
                 case SoltaLins.Swedish:
-                case SoltaLins.Bengali:
                 case SoltaLins.Spanish:
                 case SoltaLins.Hispanic:
                     currentWindowsCodePage = 1252; break;

@@ -83,6 +83,8 @@ namespace FrontEnd.Tests
             Assert.Equal(Enum.GetValues(typeof(SoltaLins)).Length, languages.Count);
             Assert.Equal(SoltaLins.Arabic, languages[0]);
             Assert.Contains(SoltaLins.English, languages);
+            Assert.Equal("ms", new System.Globalization.CultureInfo((int)SoltaLins.BahasaMalaysia).TwoLetterISOLanguageName);
+            Assert.Equal("bg", new System.Globalization.CultureInfo((int)SoltaLins.Bulgaria).TwoLetterISOLanguageName);
 
             var translator = Translator();
             Assert.Equal(1252, translator.GetCurrentWindowsCodePage(SoltaLins.Danish));

@@ -17,11 +17,11 @@ namespace SoltaLin.Translation.Data
         [SoltaLinAttribute(KeyboardType = "ISO1_Keyboard")]
         BahasaIndonesian = 0x421,   //in
         [SoltaLinAttribute(KeyboardType = "ISO1_Keyboard")]
-        BahasaMalaysia = 0x4E4,     //ms
+        BahasaMalaysia = 0x43E,     //ms
         [SoltaLinAttribute(KeyboardType = "ISO1_Keyboard")]
         Bengali = 0x845,            //bn
         [SoltaLinAttribute(KeyboardType = "ISO5_Keyboard")]
-        Bulgaria = 0xC5E,           //bg
+        Bulgaria = 0x402,           //bg
         [SoltaLinAttribute(KeyboardType = "Chinese_Keyboard")]
         Chinese = 0x804,            //zh-CN (prc.zh-CN)
         [SoltaLinAttribute(KeyboardType = "ISO2_Keyboard")]
