@@ -3,8 +3,8 @@ using System.Drawing;
 namespace NORSALIO
 {
     /// <summary>
-    /// Static drawing helpers shared by the controls; each call creates its own brushes and pens
-    /// and paints straight onto the given Graphics.
+    /// Static drawing helpers shared by the controls; each call creates and disposes its own
+    /// brushes and pens and paints straight onto the given Graphics.
     /// </summary>
     internal class Draw
     {
@@ -23,11 +23,9 @@ namespace NORSALIO
         private static void VerticalGradient(Graphics g, Rectangle r, Color start, Color end, int shape)
         {
             // The band count equals the height, so each band is one pixel tall; a height of zero
-            // makes the division below throw.
+            // draws no band.
             int i = r.Height;
-            // This is always 1 when the height is above zero, since the height is divided by
-            // itself.
-            int step = r.Height / i;
+            int step = 1;
             float rStart, gStart, bStart, rRes, gRes, bRes;
             rStart = start.R;
             // The per-band change for each channel, e.g. red going from 245 to 70 over 100 bands
@@ -40,10 +38,11 @@ namespace NORSALIO
             int th = 0;
             while (th < r.Height)
             {
-                // Bands start at x = step (1) rather than at r.X, and y counts from 0 rather than
-                // r.Y, so the rectangle's position is ignored.
-                if (shape == 0) g.FillRectangle(new SolidBrush(Color.FromArgb((int)rStart, (int)gStart, (int)bStart)), step, th, r.Width, step);
-                else g.FillEllipse(new SolidBrush(Color.FromArgb((int)rStart, (int)gStart, (int)bStart)), step, th, r.Width, step);
+                using (SolidBrush band = new SolidBrush(Color.FromArgb((int)rStart, (int)gStart, (int)bStart)))
+                {
+                    if (shape == 0) g.FillRectangle(band, r.X, r.Y + th, r.Width, step);
+                    else g.FillEllipse(band, r.X, r.Y + th, r.Width, step);
+                }
                 // A channel only moves while it has not yet reached the end value, so float
                 // rounding cannot push it past the end colour or outside 0 to 255.
                 if ((rRes > 0 && rStart < end.R) || (rRes < 0 && rStart > end.R)) rStart += rRes;
@@ -56,9 +55,9 @@ namespace NORSALIO
         private static void HorizontalGradient(Graphics g, Rectangle r, Color start, Color end, int shape)
         {
             // The band count equals the width, so each band is one pixel wide; a width of zero
-            // makes the division below throw.
+            // draws no band.
             int i = r.Width;
-            int step = r.Width / i;
+            int step = 1;
             float rStart, gStart, bStart, rRes, gRes, bRes;
             rStart = start.R;
             // The per-column change for each channel, e.g. blue going from 245 to 180 over 130
@@ -71,9 +70,11 @@ namespace NORSALIO
             int th = 0;
             while (th < r.Width)
             {
-                // Columns are drawn from x = 0 and y = 0 rather than from the rectangle's origin.
-                if (shape == 0) g.FillRectangle(new SolidBrush(Color.FromArgb((int)rStart, (int)gStart, (int)bStart)), th, 0, step, r.Height);
-                else g.FillEllipse(new SolidBrush(Color.FromArgb((int)rStart, (int)gStart, (int)bStart)), th, 0, step, r.Height);
+                using (SolidBrush band = new SolidBrush(Color.FromArgb((int)rStart, (int)gStart, (int)bStart)))
+                {
+                    if (shape == 0) g.FillRectangle(band, r.X + th, r.Y, step, r.Height);
+                    else g.FillEllipse(band, r.X + th, r.Y, step, r.Height);
+                }
                 if ((rRes > 0 && rStart < end.R) || (rRes < 0 && rStart > end.R)) rStart += rRes;
                 if ((gRes > 0 && gStart < end.G) || (gRes < 0 && gStart > end.G)) gStart += gRes;
                 if ((bRes > 0 && bStart < end.B) || (bRes < 0 && bStart > end.B)) bStart += bRes;
@@ -115,6 +116,8 @@ namespace NORSALIO
                 g.DrawLine(cornerPen, rct.Right - 1, rct.Bottom - 2, rct.Right - 1, rct.Bottom - 1);
                 g.FillRectangle(cornerBrush, rct.Right - 2, rct.Bottom - 2, 1, 1);
             }
+            cornerPen.Dispose();
+            cornerBrush.Dispose();
         }
 
         /// <summary>
@@ -129,15 +132,14 @@ namespace NORSALIO
             g.DrawLine(pen, rct.Left, rct.Top + 1, rct.Left, rct.Bottom - 2);
             g.DrawLine(pen, rct.Left + 1, rct.Bottom - 1, rct.Right - 2, rct.Bottom - 1);
             g.DrawLine(pen, rct.Right - 1, rct.Top + 1, rct.Right - 1, rct.Bottom - 2);
+            pen.Dispose();
         }
 
 
         internal static void Diamond(Graphics g, Rectangle rct, Color color, bool showBorder, Color borderColor)
         {
-            // This is half the width and height measured from the origin, not the rectangle's
-            // centre, so the result is only centred when the rectangle starts at 0,0.
-            int middleX = (rct.Right - rct.Left) / 2;
-            int middleY = (rct.Bottom - rct.Top) / 2;
+            int middleX = rct.Left + (rct.Right - rct.Left) / 2;
+            int middleY = rct.Top + (rct.Bottom - rct.Top) / 2;
 
             DiamondAtPoint(g, new Point(middleX, middleY), new Size(rct.Width, rct.Height), color, showBorder, borderColor);
         }
@@ -157,8 +159,8 @@ namespace NORSALIO
             pt[2] = new Point(point.X, bottom);
             pt[3] = new Point(left, point.Y);
 
-            g.FillPolygon(new SolidBrush(color), pt);
-            if (showBorder) g.DrawPolygon(new Pen(borderColor), pt);
+            using (SolidBrush brush = new SolidBrush(color)) g.FillPolygon(brush, pt);
+            if (showBorder) using (Pen pen = new Pen(borderColor)) g.DrawPolygon(pen, pt);
         }
         
         internal static void Triangle(Graphics g, Rectangle rct, Color color, int drawDirection)
@@ -198,7 +200,7 @@ namespace NORSALIO
                     break;
             }
 
-            g.FillPolygon(new SolidBrush(color), pt);
+            using (SolidBrush brush = new SolidBrush(color)) g.FillPolygon(brush, pt);
         }
 
         internal static void TriangleAtPoint(Graphics g, Point point, Size size, Color color, bool showBorder, Color borderColor)
@@ -213,19 +215,18 @@ namespace NORSALIO
             pt[1] = new Point(left, bottom);
             pt[2] = new Point(right, bottom);
 
-            g.FillPolygon(new SolidBrush(color), pt);
-            if (showBorder) g.DrawPolygon(new Pen(borderColor), pt);
+            using (SolidBrush brush = new SolidBrush(color)) g.FillPolygon(brush, pt);
+            if (showBorder) using (Pen pen = new Pen(borderColor)) g.DrawPolygon(pen, pt);
         }
 
 
         /// <summary>
-        /// The centre comes from the width and height alone, as in Diamond, so the rectangle's X
-        /// and Y are ignored.
+        /// Centred in the rectangle, as in Diamond.
         /// </summary>
         internal static void Square(Graphics g, Rectangle rct, Color color, bool showBorder, Color borderColor)
         {
-            int middleX = (rct.Right - rct.Left) / 2;
-            int middleY = (rct.Bottom - rct.Top) / 2;
+            int middleX = rct.Left + (rct.Right - rct.Left) / 2;
+            int middleY = rct.Top + (rct.Bottom - rct.Top) / 2;
 
             SquareAtPoint(g, new Point(middleX, middleY), new Size(rct.Width, rct.Height), color, showBorder, borderColor);
         }
@@ -234,19 +235,18 @@ namespace NORSALIO
         {
             Rectangle rct = new Rectangle(point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 
-            g.FillRectangle(new SolidBrush(color), rct);
-            if (showBorder) g.DrawRectangle(new Pen(borderColor), rct);
+            using (SolidBrush brush = new SolidBrush(color)) g.FillRectangle(brush, rct);
+            if (showBorder) using (Pen pen = new Pen(borderColor)) g.DrawRectangle(pen, rct);
         }
 
         
         /// <summary>
-        /// The centre comes from the width and height alone, as in Diamond, so the rectangle's X
-        /// and Y are ignored.
+        /// Centred in the rectangle, as in Diamond.
         /// </summary>
         internal static void Circle(Graphics g, Rectangle rct, Color color, bool showBorder, Color borderColor)
         {
-            int middleX = (rct.Right - rct.Left) / 2;
-            int middleY = (rct.Bottom - rct.Top) / 2;
+            int middleX = rct.Left + (rct.Right - rct.Left) / 2;
+            int middleY = rct.Top + (rct.Bottom - rct.Top) / 2;
 
             CircleAtPoint(g, new Point(middleX, middleY), new Size(rct.Width, rct.Height), color, showBorder, borderColor);
         }
@@ -255,8 +255,8 @@ namespace NORSALIO
         {
             Rectangle rct = new Rectangle(point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 
-            g.FillEllipse(new SolidBrush(color), rct);
-            if (showBorder) g.DrawEllipse(new Pen(borderColor), rct);
+            using (SolidBrush brush = new SolidBrush(color)) g.FillEllipse(brush, rct);
+            if (showBorder) using (Pen pen = new Pen(borderColor)) g.DrawEllipse(pen, rct);
         }
 
         internal static void Arrow(Graphics g, Rectangle rct, Color color, int drawDirection)
@@ -296,7 +296,7 @@ namespace NORSALIO
                     break;
             }
 
-            g.FillPolygon(new SolidBrush(color), pt);
+            using (SolidBrush brush = new SolidBrush(color)) g.FillPolygon(brush, pt);
         }
     }
 }

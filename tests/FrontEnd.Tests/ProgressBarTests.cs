@@ -56,6 +56,19 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void AGradientWithNoHeightOrNoWidthDrawsNothing()
+        {
+            using (var bitmap = new Bitmap(10, 10))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.White);
+                NORSALIO.Draw.Gradient(graphics, new Rectangle(2, 2, 5, 0), Color.Red, Color.Blue, 0, 0);
+                NORSALIO.Draw.Gradient(graphics, new Rectangle(2, 2, 0, 5), Color.Red, Color.Blue, 1, 0);
+                Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(2, 2).ToArgb());
+            }
+        }
+
+        [Fact]
         public void RangeRulesKeepMaximumAboveMinimumAndRejectValuesOutside()
         {
             using (var bar = CreateBar())

@@ -299,11 +299,11 @@ namespace NORSALIO.ProgressBar
                 {
                     // The inner area is cleared one pixel in from each edge so the border drawn
                     // later has its own pixels.
-                    _Graphics.FillRectangle(new SolidBrush(BackColor), new Rectangle(1, 1, this.Width - 2, this.Height - 2));
+                    using (SolidBrush back = new SolidBrush(BackColor)) _Graphics.FillRectangle(back, new Rectangle(1, 1, this.Width - 2, this.Height - 2));
                     if (_ShowGradient)
                         Draw.Gradient(_Graphics, new Rectangle(1, 1, (int)(gfx * (_Value - _Minimum)), _OffScreenBitmap.Height), _GradientStartColor, _GradientEndColor, (int)GradientDirection, (int)ColorButton.ButtonShape.Rectangle);
                     else
-                        _Graphics.FillRectangle(new SolidBrush(_BarColor), new Rectangle(1, 1, (int)(gfx * (_Value - _Minimum)), _OffScreenBitmap.Height));
+                        using (SolidBrush bar = new SolidBrush(_BarColor)) _Graphics.FillRectangle(bar, new Rectangle(1, 1, (int)(gfx * (_Value - _Minimum)), _OffScreenBitmap.Height));
                 }
                 else
                 {
@@ -314,7 +314,7 @@ namespace NORSALIO.ProgressBar
                     _Graphics.DrawImage(_ImageList.Images[_ImageIndex], bufRect, 0, 0, _ImageList.Images[_ImageIndex].Width, _ImageList.Images[_ImageIndex].Height, GraphicsUnit.Pixel);
 
                     int coveredWidth = (int)(gfx * (_Value - _Minimum));
-                    _Graphics.FillRectangle(new SolidBrush(this.BackColor), coveredWidth, 1, _OffScreenBitmap.Width - coveredWidth, _OffScreenBitmap.Height);
+                    using (SolidBrush back = new SolidBrush(this.BackColor)) _Graphics.FillRectangle(back, coveredWidth, 1, _OffScreenBitmap.Width - coveredWidth, _OffScreenBitmap.Height);
                 }
             }
             catch (Exception)
@@ -330,6 +330,7 @@ namespace NORSALIO.ProgressBar
                 _Graphics.DrawLine(bp, 0, 1, 0, this.Height - 2);
                 _Graphics.DrawLine(bp, 1, this.Height - 1, this.Width - 2, this.Height - 1);
                 _Graphics.DrawLine(bp, this.Width - 1, 1, this.Width - 1, this.Height - 2);
+                bp.Dispose();
             }
             e.Graphics.DrawImage(_OffScreenBitmap, 0, 0);
         }
@@ -347,9 +348,23 @@ namespace NORSALIO.ProgressBar
         {
             if (_OffScreenBitmap == null || _OffScreenBitmap.Width != Width || _OffScreenBitmap.Height != Height)
             {
+                // The buffer of the earlier size is released first.
+                ReleaseOffScreenBitmap();
                 _OffScreenBitmap = new Bitmap(Width, Height);
                 _Graphics = Graphics.FromImage(_OffScreenBitmap);
             }
+        }
+
+        private void ReleaseOffScreenBitmap()
+        {
+            if (_Graphics != null) _Graphics.Dispose();
+            if (_OffScreenBitmap != null) _OffScreenBitmap.Dispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) ReleaseOffScreenBitmap();
+            base.Dispose(disposing);
         }
 
         /// <summary>
