@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using EvreRex.Common.Drawing;
 
 namespace EvreRex.Gauge
 {
@@ -232,10 +231,10 @@ namespace EvreRex.Gauge
             int y = radius + mOffset.Y;
             // The cap is two units narrower than the needle, e.g. width 6 at unit width 1 gives a
             // 4-pixel circle that stays inside the needle.
-            int diameter = (int)Math.Round((double)((needleWidth - 2f) * Gauge.UnitSize.Width));
+            int diameter = (int)Math.Round((needleWidth - 2f) * Gauge.UnitSize.Width);
             // Half the diameter shifts the cap's bounding box so the circle is centred on the
             // needle pivot.
-            int centerRadius = (int)Math.Round((double)(diameter / 2f));
+            int centerRadius = (int)Math.Round(diameter / 2f);
             x -= centerRadius;
             y -= centerRadius;
             var aRectangle = new Rectangle(x, y, diameter, diameter);
