@@ -1,37 +1,37 @@
 using System;
 
 /// <summary>
-/// Base of the native brushes: qz is the native brush, qy the first failing status.
+/// Base of the native brushes: nativeBrush is the native brush, lastStatus the first failing status.
 /// </summary>
 internal abstract class BrushBase : IDisposable
 {
-	internal GdiplusStatus qy;
+	internal GdiplusStatus lastStatus;
 
-	internal ForeignHandle qz;
+	internal ForeignHandle nativeBrush;
 
-	protected void rd(ForeignHandle handle)
+	protected void SetNativeBrush(ForeignHandle handle)
 	{
-		qz = handle;
+		nativeBrush = handle;
 	}
 
 	/// <summary>
 	/// Only failures are recorded; the call's own status is returned.
 	/// </summary>
-	protected GdiplusStatus re(GdiplusStatus status)
+	protected GdiplusStatus SetStatus(GdiplusStatus status)
 	{
 		if (status != GdiplusStatus.Ok)
 		{
-			qy = status;
+			lastStatus = status;
 		}
 		return status;
 	}
 
 	public void Dispose()
 	{
-		if (qz.qt != IntPtr.Zero)
+		if (nativeBrush.handle != IntPtr.Zero)
 		{
-			GeometryEngine.DeleteBrush(qz);
-			qz.qt = IntPtr.Zero;
+			GdiPlus.DeleteBrush(nativeBrush);
+			nativeBrush.handle = IntPtr.Zero;
 		}
 	}
 }

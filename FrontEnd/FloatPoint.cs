@@ -6,25 +6,25 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential)]
 internal struct FloatPoint
 {
-	public float aij;
+	public float x;
 
-	public float aik;
+	public float y;
 
 	public FloatPoint(float x, float y)
 	{
-		aij = x;
-		aik = y;
+		this.x = x;
+		this.y = y;
 	}
 
 	public float X
 	{
-		get { return aij; }
-		set { aij = value; }
+		get { return x; }
+		set { x = value; }
 	}
 
 	public float Y
 	{
-		get { return aik; }
-		set { aik = value; }
+		get { return y; }
+		set { y = value; }
 	}
 }

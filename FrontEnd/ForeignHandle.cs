@@ -5,11 +5,11 @@ using System;
 /// </summary>
 internal struct ForeignHandle
 {
-	public IntPtr qt;
+	public IntPtr handle;
 
 	public IntPtr Handle
 	{
-		get { return qt; }
-		set { qt = value; }
+		get { return handle; }
+		set { handle = value; }
 	}
 }

@@ -57,7 +57,7 @@ internal sealed class InkRenderer : IDisposable
 
 	public void Dispose()
 	{
-		this.Dispose2(true);
+		this.Dispose(true);
 		GC.SuppressFinalize(this);
 	}
 
@@ -190,7 +190,7 @@ internal sealed class InkRenderer : IDisposable
 		}
 		// The HDC must be released before the Graphics object is used again.
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = ImageAttributes.FromHdc(hdc))
+		using (NativeGraphics canvas = NativeGraphics.FromHdc(hdc))
 		{
 			FloatPoint[] floatPoints = new FloatPoint[points.Length];
 			for (int i = 0; i < points.Length; i++)
@@ -309,7 +309,7 @@ internal sealed class InkRenderer : IDisposable
 	private void DrawLineNative(Graphics graphics, Color color, float x1, float y1, float x2, float y2, float width)
 	{
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = ImageAttributes.FromHdc(hdc))
+		using (NativeGraphics canvas = NativeGraphics.FromHdc(hdc))
 		{
 			canvas.SetSmoothingMode(smoothingMode);
 			using (NativePen pen = new NativePen(color, width))
@@ -334,7 +334,7 @@ internal sealed class InkRenderer : IDisposable
 			index++;
 		}
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = ImageAttributes.FromHdc(hdc))
+		using (NativeGraphics canvas = NativeGraphics.FromHdc(hdc))
 		{
 			using (NativePen pen = new NativePen(color, width))
 			{
@@ -356,7 +356,7 @@ internal sealed class InkRenderer : IDisposable
 	{
 		RectangleF rectangleF = bounds;
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = new ImageAttributes(hdc))
+		using (NativeGraphics canvas = new NativeGraphics(hdc))
 		{
 			canvas.SetSmoothingMode(smoothingMode);
 			ColorStopCollection stops = this.CreateColorStops(ink, direction);
@@ -389,7 +389,7 @@ internal sealed class InkRenderer : IDisposable
 	{
 		RectangleF rectangleF = bounds;
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = new ImageAttributes(hdc))
+		using (NativeGraphics canvas = new NativeGraphics(hdc))
 		{
 			canvas.SetSmoothingMode(smoothingMode);
 			ColorStopCollection stops = this.CreateColorStops(ink, direction);
@@ -421,7 +421,7 @@ internal sealed class InkRenderer : IDisposable
 	{
 		RectangleF rectangleF = bounds;
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = new ImageAttributes(hdc))
+		using (NativeGraphics canvas = new NativeGraphics(hdc))
 		{
 			canvas.SetSmoothingMode(smoothingMode);
 			ColorStopCollection stops = this.CreateColorStops(ink, direction);
@@ -448,7 +448,7 @@ internal sealed class InkRenderer : IDisposable
 	{
 		RectangleF rectangleF = bounds;
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = new ImageAttributes(hdc))
+		using (NativeGraphics canvas = new NativeGraphics(hdc))
 		{
 			canvas.SetSmoothingMode(smoothingMode);
 			ColorStopCollection stops = this.CreateColorStops(ink, direction);
@@ -480,7 +480,7 @@ internal sealed class InkRenderer : IDisposable
 	{
 		RectangleF rectangleF = bounds;
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = new ImageAttributes(hdc))
+		using (NativeGraphics canvas = new NativeGraphics(hdc))
 		{
 			// The smoothing mode is set first, so the fill gets it as well as the border.
 			canvas.SetSmoothingMode(smoothingMode);
@@ -507,7 +507,7 @@ internal sealed class InkRenderer : IDisposable
 	{
 		RectangleF rectangleF = bounds;
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = new ImageAttributes(hdc))
+		using (NativeGraphics canvas = new NativeGraphics(hdc))
 		{
 			canvas.SetSmoothingMode(smoothingMode);
 			using (NativePen pen = new NativePen(color, width))
@@ -526,7 +526,7 @@ internal sealed class InkRenderer : IDisposable
 	private void DrawEllipseOutlineNative(Graphics graphics, Color color, Rectangle bounds, float width)
 	{
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = ImageAttributes.FromHdc(hdc))
+		using (NativeGraphics canvas = NativeGraphics.FromHdc(hdc))
 		{
 			using (NativePen pen = new NativePen(color, width))
 			{
@@ -539,7 +539,7 @@ internal sealed class InkRenderer : IDisposable
 	private void FillEllipseNative(Graphics graphics, Color color, Rectangle bounds)
 	{
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = ImageAttributes.FromHdc(hdc))
+		using (NativeGraphics canvas = NativeGraphics.FromHdc(hdc))
 		{
 			using (NativeSolidBrush brush = new NativeSolidBrush(color))
 			{
@@ -552,7 +552,7 @@ internal sealed class InkRenderer : IDisposable
 	private void DrawCircleNative(Graphics graphics, Color color, Rectangle bounds, float width)
 	{
 		IntPtr hdc = graphics.GetHdc();
-		using (ImageAttributes canvas = ImageAttributes.FromHdc(hdc))
+		using (NativeGraphics canvas = NativeGraphics.FromHdc(hdc))
 		{
 			// Always anti-aliased, whatever smoothing mode has been set.
 			canvas.SetSmoothingMode(SmoothingMode.SmoothingModeAntiAlias);
@@ -608,7 +608,7 @@ internal sealed class InkRenderer : IDisposable
 	/// Shuts down the shared native context when the last renderer is disposed; later calls only
 	/// mark it disposed.
 	/// </summary>
-	protected void Dispose2(bool disposing)
+	protected void Dispose(bool disposing)
 	{
 		if (!disposed && (--InkRenderer.instances == 0) && !InkRenderer.forceManaged && (InkRenderer.token != IntPtr.Zero))
 		{

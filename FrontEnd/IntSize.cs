@@ -1,19 +1,19 @@
 /// <summary>
-/// An integer size; rf is the width and rg the height.
+/// An integer size laid out as the native Size.
 /// </summary>
 internal struct IntSize
 {
-	public int rf;
+	public int width;
 
-	public int rg;
+	public int height;
 
 	public int Width
 	{
-		get { return rf; }
+		get { return width; }
 	}
 
 	public int Height
 	{
-		get { return rg; }
+		get { return height; }
 	}
 }

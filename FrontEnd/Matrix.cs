@@ -5,16 +5,16 @@ internal sealed class Matrix
 {
 	protected GdiplusStatus lastStatus;
 
-	internal NativeHandle2 handle;
+	internal MatrixHandle handle;
 
 	private Matrix()
 	{
-		NativeHandle2 created;
-		lastStatus = GeometryEngine.CreateMatrix(out created);
+		MatrixHandle created;
+		lastStatus = GdiPlus.CreateMatrix(out created);
 		this.SetHandle(created);
 	}
 
-	protected Matrix(NativeHandle2 nativeHandle)
+	protected Matrix(MatrixHandle nativeHandle)
 	{
 		lastStatus = GdiplusStatus.Ok;
 		this.SetHandle(nativeHandle);
@@ -33,17 +33,17 @@ internal sealed class Matrix
 	/// <summary>
 	/// Built natively from a rectangle and a set of points.
 	/// </summary>
-	private Matrix(RectangleF2 rect, FloatPoint[] points)
+	private Matrix(NativeRectangleF rect, FloatPoint[] points)
 	{
-		NativeHandle2 created;
-		lastStatus = GeometryEngine.CreateMatrix3(rect, points, out created);
+		MatrixHandle created;
+		lastStatus = GdiPlus.CreateMatrix3(rect, points, out created);
 		this.SetHandle(created);
 	}
 
 	private Matrix(float m11, float m12, float m21, float m22, float dx, float dy)
 	{
-		NativeHandle2 created;
-		lastStatus = GeometryEngine.CreateMatrix2(m11, m12, m21, m22, dx, dy, out created);
+		MatrixHandle created;
+		lastStatus = GdiPlus.CreateMatrix2(m11, m12, m21, m22, dx, dy, out created);
 		this.SetHandle(created);
 	}
 
@@ -68,7 +68,7 @@ internal sealed class Matrix
 
 	private void Release()
 	{
-		GeometryEngine.DeleteMatrix(handle);
+		GdiPlus.DeleteMatrix(handle);
 	}
 
 	/// <summary>
@@ -76,7 +76,7 @@ internal sealed class Matrix
 	/// </summary>
 	private GdiplusStatus GetElements(float[] elements)
 	{
-		return this.SetStatus(GeometryEngine.GetMatrixElements(this.handle, elements));
+		return this.SetStatus(GdiPlus.GetMatrixElements(this.handle, elements));
 	}
 
 	/// <summary>
@@ -120,15 +120,15 @@ internal sealed class Matrix
 	/// </summary>
 	private GdiplusStatus Reset()
 	{
-		return SetStatus(GeometryEngine.SetMatrixElements(handle, 1f, 0f, 0f, 1f, 0f, 0f));
+		return SetStatus(GdiPlus.SetMatrixElements(handle, 1f, 0f, 0f, 1f, 0f, 0f));
 	}
 
 	private GdiplusStatus SetElements(float m11, float m12, float m21, float m22, float dx, float dy)
 	{
-		return SetStatus(GeometryEngine.SetMatrixElements(handle, m11, m12, m21, m22, dx, dy));
+		return SetStatus(GdiPlus.SetMatrixElements(handle, m11, m12, m21, m22, dx, dy));
 	}
 
-	private void SetHandle(NativeHandle2 nativeHandle)
+	private void SetHandle(MatrixHandle nativeHandle)
 	{
 		handle = nativeHandle;
 	}

@@ -1,7 +1,7 @@
 /// <summary>
 /// The GDI+ CombineMode, how a region is combined with another shape.
 /// </summary>
-internal enum TransformMode
+internal enum RegionCombineMode
 {
 	Replace,
 	Intersect,
@@ -14,7 +14,7 @@ internal enum TransformMode
 /// <summary>
 /// The GDI+ ColorAdjustType, which object kind image attributes apply to.
 /// </summary>
-internal enum FillSource
+internal enum ColorAdjustType
 {
 	Default,
 	Bitmap,
@@ -26,7 +26,7 @@ internal enum FillSource
 /// <summary>
 /// The GDI+ HatchStyle of a hatch brush.
 /// </summary>
-internal enum NativeHandleRef
+internal enum HatchStyle
 {
 	Horizontal,
 	Vertical,
@@ -39,7 +39,7 @@ internal enum NativeHandleRef
 /// <summary>
 /// The GDI+ LineCap a custom line cap is based on.
 /// </summary>
-internal enum PolyFillOption
+internal enum BaseLineCap
 {
 	Flat,
 	Square,
@@ -50,7 +50,7 @@ internal enum PolyFillOption
 /// <summary>
 /// The GDI+ LineCap of a custom line cap's start and end stroke.
 /// </summary>
-internal enum PathSet
+internal enum LineCap
 {
 	Flat,
 	Square,
@@ -61,7 +61,7 @@ internal enum PathSet
 /// <summary>
 /// The GDI+ LinearGradientMode of a line brush made from a rectangle.
 /// </summary>
-internal enum GradientType
+internal enum LinearGradientMode
 {
 	Horizontal,
 	Vertical,

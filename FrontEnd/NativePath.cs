@@ -3,5 +3,5 @@
 /// </summary>
 internal sealed class NativePath
 {
-	internal NativeHandle4 aex;
+	internal PathHandle handle;
 }

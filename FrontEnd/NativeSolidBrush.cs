@@ -14,9 +14,9 @@ internal sealed class NativeSolidBrush : BrushBase
     /// </summary>
     public NativeSolidBrush(Color color)
     {
-        ObjectHandle strongRef;
-        qy = GeometryEngine.gv(color.ToArgb(), out strongRef);
-        rd((ForeignHandle)strongRef);
+        BrushHandle strongRef;
+        lastStatus = GdiPlus.CreateSolidFill(color.ToArgb(), out strongRef);
+        SetNativeBrush((ForeignHandle)strongRef);
         _Color = color;
     }
 
@@ -24,11 +24,11 @@ internal sealed class NativeSolidBrush : BrushBase
     {
         int r1;
         // Updates the cached color from the native brush, so the hash follows the native state.
-        // The status from this call is not returned: qy is returned instead.
-        re(GeometryEngine.mf((ObjectHandle)qz, out r1));
+        // The status from this call is not returned: lastStatus is returned instead.
+        SetStatus(GdiPlus.GetSolidFillColor((BrushHandle)nativeBrush, out r1));
         color = Color.FromArgb(r1);
         _Color = color;
-        return qy;
+        return lastStatus;
     }
 
     public override int GetHashCode()
@@ -41,6 +41,6 @@ internal sealed class NativeSolidBrush : BrushBase
     /// </summary>
     private GdiplusStatus SetColor(Color pColor)
     {
-        return re(GeometryEngine.ow((ObjectHandle)qz, pColor.ToArgb()));
+        return SetStatus(GdiPlus.SetSolidFillColor((BrushHandle)nativeBrush, pColor.ToArgb()));
     }
 }

@@ -14,7 +14,7 @@ internal static class Platform
 		GdiplusStatus status;
 		try
 		{
-			status = GeometryEngine.Startup(out token, input, out output);
+			status = GdiPlus.Startup(out token, input, out output);
 		}
 		catch (Exception ex)
 		{
@@ -32,7 +32,7 @@ internal static class Platform
 
 	public static void Shutdown(IntPtr token)
 	{
-		GeometryEngine.Shutdown(token);
+		GdiPlus.Shutdown(token);
 	}
 }
 

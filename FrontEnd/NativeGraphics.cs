@@ -6,51 +6,51 @@ using EvreRex.WaitingBar;
 /// A native GDI+ Graphics made on a device context, for InkRenderer's native drawing. Shapes are
 /// built as GDI+ paths with ShapeApi's outline and filled with a GDI+ line brush.
 /// </summary>
-internal sealed class ImageAttributes : IDisposable
+internal sealed class NativeGraphics : IDisposable
 {
 	/// <summary>
 	/// The native Graphics.
 	/// </summary>
-	internal DeviceHandle yl;
+	internal GraphicsHandle handle;
 
-	public ImageAttributes(IntPtr hdc)
+	public NativeGraphics(IntPtr hdc)
 	{
-		GeometryEngine.CreateFromHDC(hdc, out yl);
+		GdiPlus.CreateFromHDC(hdc, out handle);
 	}
 
-	public static ImageAttributes FromHdc(IntPtr hdc)
+	public static NativeGraphics FromHdc(IntPtr hdc)
 	{
-		return new ImageAttributes(hdc);
+		return new NativeGraphics(hdc);
 	}
 
 	public void SetSmoothingMode(SmoothingMode mode)
 	{
-		GeometryEngine.SetSmoothingMode(yl, mode);
+		GdiPlus.SetSmoothingMode(handle, mode);
 	}
 
 	public void DrawLine(NativePen pen, IntVector start, IntVector end)
 	{
-		GeometryEngine.DrawLineI(yl, pen.handle, start.X, start.Y, end.X, end.Y);
+		GdiPlus.DrawLineI(handle, pen.handle, start.X, start.Y, end.X, end.Y);
 	}
 
 	public void DrawLines(NativePen pen, FloatPoint[] points)
 	{
-		GeometryEngine.DrawLines(yl, pen.handle, points, points.Length);
+		GdiPlus.DrawLines(handle, pen.handle, points, points.Length);
 	}
 
 	public void FillPolygon(NativeSolidBrush brush, FloatPoint[] points)
 	{
-		GeometryEngine.FillPolygon(yl, brush.qz, points, points.Length, 0);
+		GdiPlus.FillPolygon(handle, brush.nativeBrush, points, points.Length, 0);
 	}
 
 	public void DrawEllipse(NativePen pen, int x, int y, int width, int height)
 	{
-		GeometryEngine.DrawEllipseI(yl, pen.handle, x, y, width, height);
+		GdiPlus.DrawEllipseI(handle, pen.handle, x, y, width, height);
 	}
 
 	public void FillEllipse(NativeSolidBrush brush, int x, int y, int width, int height)
 	{
-		GeometryEngine.FillEllipseI(yl, brush.qz, x, y, width, height);
+		GdiPlus.FillEllipseI(handle, brush.nativeBrush, x, y, width, height);
 	}
 
 	public void DrawCircle(NativePen pen, int x, int y, int diameter)
@@ -81,37 +81,37 @@ internal sealed class ImageAttributes : IDisposable
 			colors[i] = stops.GetStop(i).Tint.ToArgb();
 			positions[i] = stops.GetStop(i).Index / 100f;
 		}
-		RectangleF2 rect = new RectangleF2(x, y, width, height);
-		GradientType mode = stops.Direction == GradientFillDirection.TopToBottom ? GradientType.Vertical : GradientType.Horizontal;
-		ObjectHandle brush;
-		GeometryEngine.ga(ref rect, colors[0], colors[colors.Length - 1], mode, WrapMode.TileFlipXY, out brush);
-		GeometryEngine.nn(brush, colors, positions, colors.Length);
+		NativeRectangleF rect = new NativeRectangleF(x, y, width, height);
+		LinearGradientMode mode = stops.Direction == GradientFillDirection.TopToBottom ? LinearGradientMode.Vertical : LinearGradientMode.Horizontal;
+		BrushHandle brush;
+		GdiPlus.CreateLineBrushFromRect(ref rect, colors[0], colors[colors.Length - 1], mode, WrapMode.TileFlipXY, out brush);
+		GdiPlus.SetLinePresetBlend(brush, colors, positions, colors.Length);
 		IntPtr path = CreatePath(x, y, width, height, shape, radius);
-		GeometryEngine.FillPath(yl, brush, path);
-		GeometryEngine.DeletePath(path);
-		GeometryEngine.DeleteBrush(brush);
+		GdiPlus.FillPath(handle, brush, path);
+		GdiPlus.DeletePath(path);
+		GdiPlus.DeleteBrush(brush);
 	}
 
 	public void DrawShape(NativePen pen, float x, float y, float width, float height, GradientShape shape, float radius)
 	{
 		IntPtr path = CreatePath(x, y, width, height, shape, radius);
-		GeometryEngine.DrawPath(yl, pen.handle, path);
-		GeometryEngine.DeletePath(path);
+		GdiPlus.DrawPath(handle, pen.handle, path);
+		GdiPlus.DeletePath(path);
 	}
 
 	public void Dispose()
 	{
-		GeometryEngine.DeleteGraphics(yl);
+		GdiPlus.DeleteGraphics(handle);
 	}
 
 	private static IntPtr CreatePath(float x, float y, float width, float height, GradientShape shape, float radius)
 	{
 		IntPtr path;
-		GeometryEngine.CreatePath(0, out path);
+		GdiPlus.CreatePath(0, out path);
 		ShapeApi.BuildOutline(x, y, width, height, radius, (InkShapeKind)shape,
-			(ax, ay, aw, ah, start, sweep) => GeometryEngine.AddPathArc(path, ax, ay, aw, ah, start, sweep),
-			(x1, y1, x2, y2) => GeometryEngine.AddPathLine(path, x1, y1, x2, y2));
-		GeometryEngine.ClosePathFigure(path);
+			(ax, ay, aw, ah, start, sweep) => GdiPlus.AddPathArc(path, ax, ay, aw, ah, start, sweep),
+			(x1, y1, x2, y2) => GdiPlus.AddPathLine(path, x1, y1, x2, y2));
+		GdiPlus.ClosePathFigure(path);
 		return path;
 	}
 }
@@ -125,11 +125,11 @@ internal sealed class NativePen : IDisposable
 
 	public NativePen(Color color, float width)
 	{
-		GeometryEngine.CreatePen1(color.ToArgb(), width, 0, out handle);
+		GdiPlus.CreatePen1(color.ToArgb(), width, 0, out handle);
 	}
 
 	public void Dispose()
 	{
-		GeometryEngine.DeletePen(handle);
+		GdiPlus.DeletePen(handle);
 	}
 }

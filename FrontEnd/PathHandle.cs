@@ -1,13 +1,13 @@
 using System;
 
 /// <summary>
-/// Handle that can only be built empty: conversion from string accepts null alone.
+/// A native GDI+ path pointer that can only be built empty: conversion from string accepts null alone.
 /// </summary>
-internal struct NativeHandle4
+internal struct PathHandle
 {
     private IntPtr handle;
 
-    public static implicit operator IntPtr(NativeHandle4 value)
+    public static implicit operator IntPtr(PathHandle value)
     {
         return value.handle;
     }
@@ -15,13 +15,13 @@ internal struct NativeHandle4
     /// <summary>
     /// Any non-null string throws, so the result always holds a zero handle.
     /// </summary>
-    public static implicit operator NativeHandle4(string value)
+    public static implicit operator PathHandle(string value)
     {
         if (value != null)
         {
             throw new ArgumentException();
         }
-        NativeHandle4 result = new NativeHandle4();
+        PathHandle result = new PathHandle();
         return result;
     }
 }

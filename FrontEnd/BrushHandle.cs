@@ -3,20 +3,20 @@ using System;
 /// <summary>
 /// Converting to ForeignHandle is implicit; converting back must be explicit.
 /// </summary>
-internal struct ObjectHandle
+internal struct BrushHandle
 {
 	private IntPtr handle;
 
-	public static implicit operator ForeignHandle(ObjectHandle value)
+	public static implicit operator ForeignHandle(BrushHandle value)
 	{
 		ForeignHandle result = new ForeignHandle();
 		result.Handle = value.handle;
 		return result;
 	}
 
-	public static explicit operator ObjectHandle(ForeignHandle value)
+	public static explicit operator BrushHandle(ForeignHandle value)
 	{
-		ObjectHandle result = new ObjectHandle();
+		BrushHandle result = new BrushHandle();
 		result.handle = value.Handle;
 		return result;
 	}

@@ -4,30 +4,30 @@ using System;
 /// Small wrapper around a native pointer that converts to and from System.IntPtr without any cast
 /// at the call site.
 /// </summary>
-internal struct NativeHandle3
+internal struct IntPtrHandle
 {
     /// <summary>
     /// Only a null string converts, giving a zero handle, so a null literal can be passed where a
     /// handle is expected; any other string throws ArgumentException.
     /// </summary>
-    public static implicit operator NativeHandle3(string str)
+    public static implicit operator IntPtrHandle(string str)
     {
         if(str == null)
         {
-            return new NativeHandle3();
+            return new IntPtrHandle();
         }
         else
         {
             throw new System.ArgumentException();
         }
     }
-    public static implicit operator NativeHandle3(global::System.IntPtr n)
+    public static implicit operator IntPtrHandle(global::System.IntPtr n)
     {
-        NativeHandle3 ret = new NativeHandle3();
+        IntPtrHandle ret = new IntPtrHandle();
         ret.ptr = n;                      
         return ret;
     }
-    public static implicit operator global::System.IntPtr(NativeHandle3 ptr)
+    public static implicit operator global::System.IntPtr(IntPtrHandle ptr)
     {
         return ptr.ptr;
     }

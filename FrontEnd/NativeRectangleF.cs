@@ -4,7 +4,7 @@ using System;
 /// Float rectangle stored as location plus size. Right and Bottom are computed as X+Width and
 /// Y+Height.
 /// </summary>
-internal struct RectangleF2
+internal struct NativeRectangleF
 {
     public float X;
     public float Y;
@@ -12,7 +12,7 @@ internal struct RectangleF2
     public float Height;
 
     #region Constructors
-    public RectangleF2(float x, float y, float width, float height)
+    public NativeRectangleF(float x, float y, float width, float height)
     {
         X = x;
         Y = y;
@@ -20,12 +20,12 @@ internal struct RectangleF2
         Height = height;
     }
 
-    public RectangleF2(FloatPoint location, SizeF2 size)
+    public NativeRectangleF(FloatPoint location, NativeSizeF size)
     {
-        X = location.aij;
-        Y = location.aik;
-        Width = size.qu;
-        Height = size.qv;
+        X = location.x;
+        Y = location.y;
+        Width = size.Width;
+        Height = size.Height;
     }
     #endregion
 
@@ -34,9 +34,9 @@ internal struct RectangleF2
     /// Copies data.
     /// </summary>
     /// <returns></returns>
-    public RectangleF2 Clone()
+    public NativeRectangleF Clone()
     {
-        RectangleF2 copy = new RectangleF2(X, Y, Width, Height);
+        NativeRectangleF copy = new NativeRectangleF(X, Y, Width, Height);
         return copy;
     }
 
@@ -46,25 +46,25 @@ internal struct RectangleF2
     /// <param name="location">out location.</param>
     public void GetLocation(out FloatPoint location)
     {
-        location.aij = X;
-        location.aik = Y;
+        location.x = X;
+        location.y = Y;
     }
 
     /// <summary>
     /// Copies data to the out param <paramref name="size"/>.
     /// </summary>
     /// <param name="size">out size.</param>
-    public void GetSize(out SizeF2 size)
+    public void GetSize(out NativeSizeF size)
     {
-        size.qu = Width;
-        size.qv = Height;
+        size.Width = Width;
+        size.Height = Height;
     }
 
     /// <summary>
     /// Copies data to the out param <paramref name="copy"/>.
     /// </summary>
     /// <param name="copy">out position.</param>
-    public void CopyTo(out RectangleF2 copy)
+    public void CopyTo(out NativeRectangleF copy)
     {
         copy.X = X;
         copy.Y = Y;
@@ -118,15 +118,15 @@ internal struct RectangleF2
     #region Equals
     public override bool Equals(object obj)
     {
-        if (obj == null || !(obj is RectangleF2))
+        if (obj == null || !(obj is NativeRectangleF))
         {
             return false;
         }
 
-        return EqualsRect((RectangleF2)obj);
+        return EqualsRect((NativeRectangleF)obj);
     }
 
-    public bool EqualsRect(RectangleF2 rectangle)
+    public bool EqualsRect(NativeRectangleF rectangle)
     {
         return X == rectangle.X && Y == rectangle.Y &&
             Width == rectangle.Width && Height == rectangle.Height;
@@ -148,10 +148,10 @@ internal struct RectangleF2
 
     public bool Contains(FloatPoint location)
     {
-        return ContainsPoint(location.aij, location.aik);
+        return ContainsPoint(location.x, location.y);
     }
 
-    public bool ContainsRect(RectangleF2 rectangle)
+    public bool ContainsRect(NativeRectangleF rectangle)
     {
         return (X <= rectangle.X) &&
             (rectangle.GetRight() <= GetRight()) &&
@@ -172,17 +172,17 @@ internal struct RectangleF2
 
     public void Inflate(FloatPoint size)
     {
-        Inflate(size.aij, size.aik);
+        Inflate(size.x, size.y);
     }
 
-    public bool Intersect(RectangleF2 rectangle)
+    public bool Intersect(NativeRectangleF rectangle)
     {
         // Replaces this rectangle with the overlap. When there is none, the width or height
         // becomes zero or negative and false is returned.
         return Intersect(out this, this, rectangle);
     }
 
-    public static bool Intersect(out RectangleF2 result, RectangleF2 rectangle1, RectangleF2 rectangle2)
+    public static bool Intersect(out NativeRectangleF result, NativeRectangleF rectangle1, NativeRectangleF rectangle2)
     {
         float right = Math.Min(rectangle1.GetRight(), rectangle2.GetRight());
         float bottom = Math.Min(rectangle1.GetBottom(), rectangle2.GetBottom());
@@ -199,7 +199,7 @@ internal struct RectangleF2
         return !result.IsEmpty();
     }
     
-    public bool IntersectsWith(RectangleF2 rectangle)
+    public bool IntersectsWith(NativeRectangleF rectangle)
     {
         // Strict comparisons, so rectangles that only touch at an edge do not intersect.
         return (GetLeft() < rectangle.GetRight()) &&
@@ -215,7 +215,7 @@ internal struct RectangleF2
     /// <param name="rectangle2">The second rectangle.</param>
     /// <param name="result">The union of two rectangles.</param>
     /// <returns></returns>
-    public static bool Union(out RectangleF2 result, RectangleF2 rectangle1, RectangleF2 rectangle2)
+    public static bool Union(out NativeRectangleF result, NativeRectangleF rectangle1, NativeRectangleF rectangle2)
     {
         // The bounding box of both rectangles, including any gap between them.
         float right = Math.Max(rectangle1.GetRight(), rectangle2.GetRight());
@@ -234,7 +234,7 @@ internal struct RectangleF2
     // Offset the rectangle's location.
     public void Offset(FloatPoint offset)
     {
-        Offset(offset.aij, offset.aik);
+        Offset(offset.x, offset.y);
     }
 
     // Offset the rectangle's location.

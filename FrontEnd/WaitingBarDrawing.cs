@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 
-struct NativeHandle
+struct CustomLineCapHandle
 {
 	private IntPtr handle;
 
-	public static implicit operator IntPtr(NativeHandle value)
+	public static implicit operator IntPtr(CustomLineCapHandle value)
 	{
 		return value.handle;
 	}
@@ -136,18 +136,18 @@ sealed class IndexedColor
 		Tint = tint;
 	}
 }
-sealed class GeometryHandleWrapper
+sealed class CustomLineCap
 {
 	internal GdiplusStatus status;
 
-	internal NativeHandle handle;
+	internal CustomLineCapHandle handle;
 
-	public GeometryHandleWrapper()
+	public CustomLineCap()
 	{
 		status = GdiplusStatus.Ok;
 	}
 
-	public GeometryHandleWrapper(NativeHandle handle, GdiplusStatus status)
+	public CustomLineCap(CustomLineCapHandle handle, GdiplusStatus status)
 	{
 		this.status = status;
 		SetHandle(handle);
@@ -156,28 +156,28 @@ sealed class GeometryHandleWrapper
 	/// <summary>
 	/// A null path is passed on as a default handle.
 	/// </summary>
-	public GeometryHandleWrapper(NativePath first, NativePath second, PolyFillOption fillOption, float tolerance)
+	public CustomLineCap(NativePath first, NativePath second, BaseLineCap fillOption, float tolerance)
 	{
-		handle = default(NativeHandle);
-		NativeHandle4 firstHandle = default(NativeHandle4);
-		NativeHandle4 secondHandle = default(NativeHandle4);
+		handle = default(CustomLineCapHandle);
+		PathHandle firstHandle = default(PathHandle);
+		PathHandle secondHandle = default(PathHandle);
 		if (first != null)
 		{
-			firstHandle = first.aex;
+			firstHandle = first.handle;
 		}
 		if (second != null)
 		{
-			secondHandle = second.aex;
+			secondHandle = second.handle;
 		}
-		status = GeometryEngine.fs(firstHandle, secondHandle, fillOption, tolerance, out handle);
+		status = GdiPlus.CreateCustomLineCap(firstHandle, secondHandle, fillOption, tolerance, out handle);
 	}
 
 	private void ReleaseHandle()
 	{
-		GeometryEngine.hc(handle);
+		GdiPlus.DeleteCustomLineCap(handle);
 	}
 
-	private void SetHandle(NativeHandle value)
+	private void SetHandle(CustomLineCapHandle value)
 	{
 		handle = value;
 	}
@@ -195,9 +195,9 @@ sealed class GeometryHandleWrapper
 		return value;
 	}
 
-	public GdiplusStatus Execute(PathSet first, PathSet second)
+	public GdiplusStatus Execute(LineCap first, LineCap second)
 	{
-		return SetStatus(GeometryEngine.nc(handle, first, second));
+		return SetStatus(GdiPlus.SetCustomLineCapStrokeCaps(handle, first, second));
 	}
 }
 static class GdiResourceCache
@@ -311,8 +311,8 @@ struct IntRect
 	{
 		X = position.X;
 		Y = position.Y;
-		Width = size.rf;
-		Height = size.rg;
+		Width = size.width;
+		Height = size.height;
 	}
 
 	public IntRect Clone()
@@ -328,8 +328,8 @@ struct IntRect
 
 	public void ExportSize(out IntSize size)
 	{
-		size.rf = Width;
-		size.rg = Height;
+		size.width = Width;
+		size.height = Height;
 	}
 
 	public void CopyTo(out IntRect target)
@@ -505,44 +505,44 @@ sealed class GradientBrush : BrushBase
 
 	private GradientBrush(IntVector start, IntVector end, Color startColor, Color endColor)
 	{
-		ObjectHandle brush;
-		qy = GeometryEngine.ge(ref start, ref end, startColor.ToArgb(), endColor.ToArgb(), WrapMode.Tile, out brush);
-		rd((ForeignHandle)brush);
+		BrushHandle brush;
+		lastStatus = GdiPlus.CreateLineBrushI(ref start, ref end, startColor.ToArgb(), endColor.ToArgb(), WrapMode.Tile, out brush);
+		SetNativeBrush((ForeignHandle)brush);
 	}
 
 	public GradientBrush(FloatPoint start, FloatPoint end, Color startColor, Color endColor)
 	{
-		ObjectHandle brush;
-		qy = GeometryEngine.fz(ref start, ref end, startColor.ToArgb(), endColor.ToArgb(), WrapMode.Tile, out brush);
-		rd((ForeignHandle)brush);
+		BrushHandle brush;
+		lastStatus = GdiPlus.CreateLineBrush(ref start, ref end, startColor.ToArgb(), endColor.ToArgb(), WrapMode.Tile, out brush);
+		SetNativeBrush((ForeignHandle)brush);
 	}
 
-	private GradientBrush(IntRect bounds, Color startColor, Color endColor, GradientType gradientType)
+	private GradientBrush(IntRect bounds, Color startColor, Color endColor, LinearGradientMode gradientType)
 	{
-		ObjectHandle brush;
-		qy = GeometryEngine.gb(ref bounds, startColor.ToArgb(), endColor.ToArgb(), gradientType, WrapMode.Tile, out brush);
-		rd((ForeignHandle)brush);
+		BrushHandle brush;
+		lastStatus = GdiPlus.CreateLineBrushFromRectI(ref bounds, startColor.ToArgb(), endColor.ToArgb(), gradientType, WrapMode.Tile, out brush);
+		SetNativeBrush((ForeignHandle)brush);
 	}
 
-	public GradientBrush(RectangleF2 bounds, Color startColor, Color endColor, GradientType gradientType)
+	public GradientBrush(NativeRectangleF bounds, Color startColor, Color endColor, LinearGradientMode gradientType)
 	{
-		ObjectHandle brush;
-		qy = GeometryEngine.ga(ref bounds, startColor.ToArgb(), endColor.ToArgb(), gradientType, WrapMode.Tile, out brush);
-		rd((ForeignHandle)brush);
+		BrushHandle brush;
+		lastStatus = GdiPlus.CreateLineBrushFromRect(ref bounds, startColor.ToArgb(), endColor.ToArgb(), gradientType, WrapMode.Tile, out brush);
+		SetNativeBrush((ForeignHandle)brush);
 	}
 
 	private GradientBrush(IntRect bounds, Color startColor, Color endColor, float angle, bool isAngleScalable)
 	{
-		ObjectHandle brush;
-		qy = GeometryEngine.gd(ref bounds, startColor.ToArgb(), endColor.ToArgb(), angle, isAngleScalable, WrapMode.Tile, out brush);
-		rd((ForeignHandle)brush);
+		BrushHandle brush;
+		lastStatus = GdiPlus.CreateLineBrushFromRectWithAngleI(ref bounds, startColor.ToArgb(), endColor.ToArgb(), angle, isAngleScalable, WrapMode.Tile, out brush);
+		SetNativeBrush((ForeignHandle)brush);
 	}
 
-	private GradientBrush(RectangleF2 bounds, Color startColor, Color endColor, float angle, bool isAngleScalable)
+	private GradientBrush(NativeRectangleF bounds, Color startColor, Color endColor, float angle, bool isAngleScalable)
 	{
-		ObjectHandle brush;
-		qy = GeometryEngine.gc(ref bounds, startColor.ToArgb(), endColor.ToArgb(), angle, isAngleScalable, WrapMode.Tile, out brush);
-		rd((ForeignHandle)brush);
+		BrushHandle brush;
+		lastStatus = GdiPlus.CreateLineBrushFromRectWithAngle(ref bounds, startColor.ToArgb(), endColor.ToArgb(), angle, isAngleScalable, WrapMode.Tile, out brush);
+		SetNativeBrush((ForeignHandle)brush);
 	}
 
 	/// <summary>
@@ -550,27 +550,27 @@ sealed class GradientBrush : BrushBase
 	/// </summary>
 	private GdiplusStatus GetBlend(float[] factors, float[] positions)
 	{
-		return re(GeometryEngine.kc((ObjectHandle)qz, factors, positions, factors.Length));
+		return SetStatus(GdiPlus.GetLineBlend((BrushHandle)nativeBrush, factors, positions, factors.Length));
 	}
 
 	private int GetBlendCount()
 	{
 		int count = 0;
-		re(GeometryEngine.kd((ObjectHandle)qz, out count));
+		SetStatus(GdiPlus.GetLineBlendCount((BrushHandle)nativeBrush, out count));
 		return count;
 	}
 
 	private bool GetGammaCorrection()
 	{
 		bool useGammaCorrection;
-		re(GeometryEngine.kf((ObjectHandle)qz, out useGammaCorrection));
+		SetStatus(GdiPlus.GetLineGammaCorrection((BrushHandle)nativeBrush, out useGammaCorrection));
 		return useGammaCorrection;
 	}
 
 	private int GetPresetBlendCount()
 	{
 		int count = 0;
-		re(GeometryEngine.kh((ObjectHandle)qz, out count));
+		SetStatus(GdiPlus.GetLinePresetBlendCount((BrushHandle)nativeBrush, out count));
 		return count;
 	}
 
@@ -582,7 +582,7 @@ sealed class GradientBrush : BrushBase
 	{
 		int count = colors.Length;
 		int[] argb = new int[count];
-		GdiplusStatus status = re(GeometryEngine.kg((ObjectHandle)qz, argb, positions, argb.Length));
+		GdiplusStatus status = SetStatus(GdiPlus.GetLinePresetBlend((BrushHandle)nativeBrush, argb, positions, argb.Length));
 		if (status == GdiplusStatus.Ok)
 		{
 			for (int i = 0; i < count; i++)
@@ -599,7 +599,7 @@ sealed class GradientBrush : BrushBase
 	private GdiplusStatus GetColors(Color[] colors)
 	{
 		int[] argb = new int[2];
-		GdiplusStatus status = re(GeometryEngine.ke((ObjectHandle)qz, argb));
+		GdiplusStatus status = SetStatus(GdiPlus.GetLineColors((BrushHandle)nativeBrush, argb));
 		if (status == GdiplusStatus.Ok)
 		{
 			colors[0] = Color.FromArgb(argb[0]);
@@ -610,39 +610,39 @@ sealed class GradientBrush : BrushBase
 
 	private GdiplusStatus GetRectangle(out IntRect bounds)
 	{
-		return re(GeometryEngine.kj((ObjectHandle)qz, out bounds));
+		return SetStatus(GdiPlus.GetLineRectI((BrushHandle)nativeBrush, out bounds));
 	}
 
-	private GdiplusStatus GetRectangleF(out RectangleF2 bounds)
+	private GdiplusStatus GetRectangleF(out NativeRectangleF bounds)
 	{
-		return re(GeometryEngine.ki((ObjectHandle)qz, out bounds));
+		return SetStatus(GdiPlus.GetLineRect((BrushHandle)nativeBrush, out bounds));
 	}
 
 	private WrapMode GetWrapMode()
 	{
 		WrapMode wrapMode;
-		re(GeometryEngine.kk((ObjectHandle)qz, out wrapMode));
+		SetStatus(GdiPlus.GetLineWrapMode((BrushHandle)nativeBrush, out wrapMode));
 		return wrapMode;
 	}
 
 	private GdiplusStatus SetBlend(float[] factors, float[] positions)
 	{
-		return re(GeometryEngine.nj((ObjectHandle)qz, factors, positions, factors.Length));
+		return SetStatus(GdiPlus.SetLineBlend((BrushHandle)nativeBrush, factors, positions, factors.Length));
 	}
 
 	private GdiplusStatus SetSigmaBlend(float focus, float scale)
 	{
-		return re(GeometryEngine.no((ObjectHandle)qz, focus, scale));
+		return SetStatus(GdiPlus.SetLineSigmaBlend((BrushHandle)nativeBrush, focus, scale));
 	}
 
 	private GdiplusStatus SetLinearBlend(float focus, float scale)
 	{
-		return re(GeometryEngine.nm((ObjectHandle)qz, focus, scale));
+		return SetStatus(GdiPlus.SetLineLinearBlend((BrushHandle)nativeBrush, focus, scale));
 	}
 
 	private GdiplusStatus SetGammaCorrection(bool useGammaCorrection)
 	{
-		return re(GeometryEngine.nl((ObjectHandle)qz, useGammaCorrection));
+		return SetStatus(GdiPlus.SetLineGammaCorrection((BrushHandle)nativeBrush, useGammaCorrection));
 	}
 
 	private GdiplusStatus SetPresetBlend(Color[] colors, float[] positions)
@@ -653,38 +653,38 @@ sealed class GradientBrush : BrushBase
 		{
 			argb[i] = colors[i].ToArgb();
 		}
-		return re(GeometryEngine.nn((ObjectHandle)qz, argb, positions, argb.Length));
+		return SetStatus(GdiPlus.SetLinePresetBlend((BrushHandle)nativeBrush, argb, positions, argb.Length));
 	}
 
 	private GdiplusStatus SetColors(Color startColor, Color endColor)
 	{
-		return re(GeometryEngine.nk((ObjectHandle)qz, startColor.ToArgb(), endColor.ToArgb()));
+		return SetStatus(GdiPlus.SetLineColors((BrushHandle)nativeBrush, startColor.ToArgb(), endColor.ToArgb()));
 	}
 
 	private GdiplusStatus SetWrapMode(WrapMode wrapMode)
 	{
-		return re(GeometryEngine.np((ObjectHandle)qz, wrapMode));
+		return SetStatus(GdiPlus.SetLineWrapMode((BrushHandle)nativeBrush, wrapMode));
 	}
 }
-struct NativeBrushRef
+struct HatchBrushHandle
 {
 	private IntPtr handle;
 
 	/// <summary>
 	/// Both conversions only carry the raw handle across; nothing is copied or released.
 	/// </summary>
-	public static implicit operator ForeignHandle(NativeBrushRef value)
+	public static implicit operator ForeignHandle(HatchBrushHandle value)
 	{
 		return new ForeignHandle
 		{
-			qt = value.handle
+			handle = value.handle
 		};
 	}
 
-	public static explicit operator NativeBrushRef(ForeignHandle value)
+	public static explicit operator HatchBrushHandle(ForeignHandle value)
 	{
-		NativeBrushRef result = default(NativeBrushRef);
-		result.handle = value.qt;
+		HatchBrushHandle result = default(HatchBrushHandle);
+		result.handle = value.handle;
 		return result;
 	}
 }

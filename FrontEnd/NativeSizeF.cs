@@ -1,0 +1,9 @@
+/// <summary>
+/// A float size laid out as the native SizeF.
+/// </summary>
+internal struct NativeSizeF
+{
+	public float Width;
+
+	public float Height;
+}
