@@ -254,7 +254,7 @@ namespace JET3rd1GUI.Common
             uint year = (((value >> 26) & 0x3F) + 0x7D0);
             uint month = ((value >> 22) & 0xF);
             uint date = ((value >> 17) & 0x1F);
-            string foo = string.Empty;
+            string dateText = string.Empty;
             try
             {
                 // A month or day of zero, a month above 12, or a day past the month end makes the
@@ -262,20 +262,20 @@ namespace JET3rd1GUI.Common
                 DateTime dt = new DateTime((int)year, (int)month, (int)date);
                 // The result follows the current culture's short date pattern, so the text differs
                 // between operator languages.
-                foo = dt.ToShortDateString();
+                dateText = dt.ToShortDateString();
             }
             catch (ArgumentOutOfRangeException)
             {
                 DateTime dt = new DateTime(2018, 01, 01);
-                foo = dt.ToShortDateString();
+                dateText = dt.ToShortDateString();
             }
             catch (ArgumentException)
             {
                 DateTime dt = new DateTime(2018, 01, 01);
-                foo = dt.ToShortDateString();
+                dateText = dt.ToShortDateString();
             }
 
-            return foo;
+            return dateText;
         }
     }
 }

@@ -203,10 +203,10 @@ namespace JET3rd1GUI.Common
             {
                 isWriteable = false;
 
-                var foo = ex.Message;
+                var message = ex.Message;
                 // This expects the exception message to be a number; a text message makes Convert
                 // throw a FormatException that escapes this method.
-                errorResult = Convert.ToInt32(foo);
+                errorResult = Convert.ToInt32(message);
             }
             catch (Exception)
             {

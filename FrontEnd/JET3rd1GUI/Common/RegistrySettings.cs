@@ -848,15 +848,15 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        string ipAdressField13X = IpAdressField1 + "." + IpAdressField2 + "." +
+        string ipAddress = IpAdressField1 + "." + IpAdressField2 + "." +
                                   IpAdressField3 + "." + IpAdressField4;
         // OpenSubKey returns null if the key is missing, and then SetValue throws into the catch,
         // so nothing is written and no error is reported. The same applies to every Save method
         // here that opens rather than creates its key.
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("IpAddress", ipAdressField13X);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("IpAddress", ipAddress);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -868,10 +868,10 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("IpAddress", Ipadress);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("IpAddress", Ipadress);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -884,12 +884,12 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        string subnetField13X = SubnetField1 + "." + SubnetField2 + "." + SubnetField3 +
+        string subnetMask = SubnetField1 + "." + SubnetField2 + "." + SubnetField3 +
                                 "." + SubnetField4;
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("Subnetmask", subnetField13X);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("Subnetmask", subnetMask);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -901,10 +901,10 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("Subnetmask", SubnetMask);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("Subnetmask", SubnetMask);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -917,12 +917,12 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        string gatewayField13X = GatewayField1 + "." + GatewayField2 + "." + GatewayField3 +
+        string gateway = GatewayField1 + "." + GatewayField2 + "." + GatewayField3 +
                                  "." + GatewayField4;
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("DefaultGateway", gatewayField13X);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("DefaultGateway", gateway);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -934,10 +934,10 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("DefaultGateway", DefaultGateway);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("DefaultGateway", DefaultGateway);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -949,12 +949,12 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        string pdnsField13X = PDNS_Field1 + "." + PDNS_Field2 + "." + PDNS_Field3 + "." +
+        string primaryDns = PDNS_Field1 + "." + PDNS_Field2 + "." + PDNS_Field3 + "." +
                               PDNS_Field4;
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("DNS", pdnsField13X);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("DNS", primaryDns);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -966,10 +966,10 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("DNS", PDNS);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("DNS", PDNS);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -982,12 +982,12 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        string pwinsField13X = PWINS_Field1 + "." + PWINS_Field2 + "." + PWINS_Field3 + "." +
+        string primaryWins = PWINS_Field1 + "." + PWINS_Field2 + "." + PWINS_Field3 + "." +
                                PWINS_Field4;
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("WINS", pwinsField13X);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("WINS", primaryWins);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -999,10 +999,10 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("WINS", PWINS);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("WINS", PWINS);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -1018,10 +1018,10 @@ namespace JET3rd1GUI.Common
       try
       {
         int num = Convert.ToInt32(DHCP);
-        RegistryKey via = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        via.SetValue("EnableDHCP", num);
-        via.Flush();
-        via.Close();
+        RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
+        tcpIpKey.SetValue("EnableDHCP", num);
+        tcpIpKey.Flush();
+        tcpIpKey.Close();
       }
       catch
       {
@@ -1453,7 +1453,7 @@ namespace JET3rd1GUI.Common
         RegistryKey Preload_4 = Registry.CurrentUser.CreateSubKey(@"keyboard layout\Preload\4");
         RegistryKey Preload_2 = Registry.CurrentUser.CreateSubKey(@"keyboard layout\Preload\2");
         RegistryKey Sip_BasicSet = Registry.CurrentUser.CreateSubKey(@"ControlPanel\Sip");
-        RegistryKey KeyboardMatix = Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\KEYBD");
+        RegistryKey KeyboardMatrix = Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\KEYBD");
         RegistryKey ClsId_BasicSet = Registry.ClassesRoot.CreateSubKey("CLSID");
         RegistryKey Fontlink = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\FontLink\SystemLink");
         RegistryKey FontSkipTable = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\FontLink\SkipTable");
@@ -1509,7 +1509,7 @@ namespace JET3rd1GUI.Common
           // Only the Taiwan layout uses a second preload entry, so the other branches remove it.
           // The false argument means a missing value is not an error.
           Preload_2.DeleteValue("", false);
-          KeyboardMatix.SetValue("DriverName", "KbdMatrixUs.dll", RegistryValueKind.String);
+          KeyboardMatrix.SetValue("DriverName", "KbdMatrixUs.dll", RegistryValueKind.String);
           Sip_BasicSet.SetValue("DefaultIm", "{28BD0FFF-23E2-4976-A685-C419CB8011DC}", RegistryValueKind.String);
           HelpMethode_Fontlink_Items(Fontlink, "\\Windows\\simsun.ttc,NSimSun");
           FontSkipTable.SetValue("Tahoma", "005c", RegistryValueKind.String);
@@ -1529,7 +1529,7 @@ namespace JET3rd1GUI.Common
           Preload_1.SetValue("", "e0010404", Microsoft.Win32.RegistryValueKind.String);
           Preload_4.SetValue("", "00000409", RegistryValueKind.String);
           Preload_2.SetValue("", "e0020404", RegistryValueKind.String);
-          KeyboardMatix.SetValue("DriverName", "KbdMatrixUs.dll", RegistryValueKind.String);
+          KeyboardMatrix.SetValue("DriverName", "KbdMatrixUs.dll", RegistryValueKind.String);
           Sip_BasicSet.SetValue("DefaultIm", "{E18BFD41-BEB8-11D1-8F9F-00AA00B58D45}", RegistryValueKind.String);
           HelpMethode_Fontlink_Items(Fontlink, "\\Windows\\mingliu.ttc,PMingLiU");
           FontSkipTable.SetValue("Tahoma", "005c", RegistryValueKind.String);
@@ -1549,7 +1549,7 @@ namespace JET3rd1GUI.Common
           Preload_1.SetValue("", "e0010412", Microsoft.Win32.RegistryValueKind.String);
           Preload_4.SetValue("", "00000412", RegistryValueKind.String);
           Preload_2.DeleteValue("", false);
-          KeyboardMatix.SetValue("DriverName", "KbdMatrixUs.dll", RegistryValueKind.String);
+          KeyboardMatrix.SetValue("DriverName", "KbdMatrixUs.dll", RegistryValueKind.String);
           Sip_BasicSet.SetValue("DefaultIm", "{8D018493-3945-4c6a-A3B1-BABAEEC568D6}", RegistryValueKind.String);
           HelpMethode_Fontlink_Items(Fontlink, "\\Windows\\malgun.ttf,GulimChe");
           FontSkipTable.SetValue("Tahoma", "005c", RegistryValueKind.String);
@@ -1570,7 +1570,7 @@ namespace JET3rd1GUI.Common
           Preload_1.SetValue("", "e0010411", Microsoft.Win32.RegistryValueKind.String);
           Preload_4.SetValue("", "00000411", RegistryValueKind.String);
           Preload_2.DeleteValue("", false);
-          KeyboardMatix.SetValue("DriverName", "kbdmouse.dll", RegistryValueKind.String);
+          KeyboardMatrix.SetValue("DriverName", "kbdmouse.dll", RegistryValueKind.String);
           Sip_BasicSet.SetValue("DefaultIm", "{1D07E4B2-DFAC-11D1-A2E5-0000F8757270}", RegistryValueKind.String);
           HelpMethode_Fontlink_Items(Fontlink, "\\windows\\msgothic.ttc,MS PGothic");
           FontSkipTable.SetValue("Tahoma", "005c", RegistryValueKind.String);
@@ -1593,7 +1593,7 @@ namespace JET3rd1GUI.Common
         Fontlink.Flush();
         FontSkipTable.Flush();
         Sip_BasicSet.Flush();
-        KeyboardMatix.Flush();
+        KeyboardMatrix.Flush();
         ClsId_BasicSet.Flush();
         HelpMethode_FlushAndClose_Items(CLSID_0, CLSID_0_DefaultIcon, CLSID_0_InprocServer32, CLSID_0_IsSIPInputMethod);
         HelpMethode_FlushAndClose_Items(CLSID_1, CLSID_1_DefaultIcon, CLSID_1_InprocServer32, CLSID_1_IsSIPInputMethod);
@@ -1609,7 +1609,7 @@ namespace JET3rd1GUI.Common
         Fontlink.Close();
         FontSkipTable.Close();
         Sip_BasicSet.Close();
-        KeyboardMatix.Close();
+        KeyboardMatrix.Close();
         ClsId_BasicSet.Close();
       }
       catch (Exception exception)
