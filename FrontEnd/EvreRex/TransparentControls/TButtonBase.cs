@@ -96,7 +96,7 @@ namespace EvreRex.TransparentControls
 		/// </summary>
 		protected PngImage m_ImageIcon;
 
-		private Alignment m_ImageAlignement;
+		private Alignment m_ImageAlignment;
 
 		private bool m_bPreventFocus;
 
@@ -824,10 +824,10 @@ namespace EvreRex.TransparentControls
 		/// </summary>
 		public Alignment ImageAlignment
 		{
-			get { return m_ImageAlignement; }
+			get { return m_ImageAlignment; }
 			set {
-				if (m_ImageAlignement != value) {
-					m_ImageAlignement = value;
+				if (m_ImageAlignment != value) {
+					m_ImageAlignment = value;
 					DisposeBitmaps();
 					RedrawBackground();
 				}

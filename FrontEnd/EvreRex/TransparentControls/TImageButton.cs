@@ -120,7 +120,7 @@ private PngImage m_ImageFocusedDynamic;
     protected virtual bool ShouldSerializeImageFileNormal()
     {
         // Show property in designer if
-        // it fas a non-empty value.
+        // it has a non-empty value.
         return (!String.IsNullOrEmpty(ImageFileNormal));
     }
 
@@ -176,7 +176,7 @@ private PngImage m_ImageFocusedDynamic;
     protected virtual bool ShouldSerializeImageFilePressed()
     {
         // Show property in designer if
-        // it fas a non-empty value.
+        // it has a non-empty value.
         return (!String.IsNullOrEmpty(ImageFilePressed));
     }
 
@@ -219,7 +219,7 @@ public string StaticImageFileDisabled
 protected virtual bool ShouldSerializeStaticImageFileDisabled()
 {
     // Show property in designer if
-    // it fas a non-empty value.
+    // it has a non-empty value.
     return (!String.IsNullOrEmpty(StaticImageFileDisabled));
 }
 
@@ -307,7 +307,7 @@ public string StaticImageFileFocused
 protected virtual bool ShouldSerializeStaticImageFileFocused()
 {
     // Show property in designer if
-    // it fas a non-empty value.
+    // it has a non-empty value.
     return (!String.IsNullOrEmpty(StaticImageFileFocused));
 }
 
@@ -397,7 +397,7 @@ public string StaticImageFileIcon
 protected virtual bool ShouldSerializeStaticImageFileIcon()
 {
     // Show property in designer if
-    // it fas a non-empty value.
+    // it has a non-empty value.
     return (!String.IsNullOrEmpty(StaticImageFileIcon));
 }
 
@@ -489,7 +489,7 @@ public string StaticImageFileNormal
 protected virtual bool ShouldSerializeStaticImageFileNormal()
 {
     // Show property in designer if
-    // it fas a non-empty value.
+    // it has a non-empty value.
     return (!String.IsNullOrEmpty(StaticImageFileNormal));
 }
 
@@ -576,7 +576,7 @@ public string StaticImageFilePressed
 protected virtual bool ShouldSerializeStaticImageFilePressed()
 {
     // Show property in designer if
-    // it fas a non-empty value.
+    // it has a non-empty value.
     return (!String.IsNullOrEmpty(StaticImageFilePressed));
 }
 

@@ -397,7 +397,7 @@ namespace EvreRex.TransparentControls
             // the stored timer, and the one it replaces is released.
             if (m_Timer != null)
                 m_Timer.Dispose();
-            m_Timer = new System.Threading.Timer(new TimerCallback(mm__onTimeoutDefault), null, Math.Max(0, nPressedTimeout), Timeout.Infinite);
+            m_Timer = new System.Threading.Timer(new TimerCallback(OnPressedTimeout), null, Math.Max(0, nPressedTimeout), Timeout.Infinite);
         }
 
 		#endregion
@@ -700,11 +700,11 @@ namespace EvreRex.TransparentControls
 		/// <summary>
 		/// The timer fires on a thread-pool thread; the click is passed on to the UI thread.
 		/// </summary>
-		private void mm__onTimeoutDefault(object obj)
+		private void OnPressedTimeout(object obj)
 		{
 			if (InvokeRequired)
 			{
-				BeginInvoke(new TimerCallback(mm__onTimeoutDefault), obj);
+				BeginInvoke(new TimerCallback(OnPressedTimeout), obj);
 				return;
 			}
 			OnClick(EventArgs.Empty);
