@@ -50,38 +50,38 @@ internal sealed class GradientRenderer
     /// </summary>
     public static bool FillGradientManaged(Graphics gx, Rectangle gradientRectangle, Color colorStart, Color colorEnd, GradientDirection gradientDirection)
     {
-        int gh = gradientRectangle.Height;
-        int wd = gradientRectangle.Width;
-        double fgh = gh;
-        double fwd = wd;
+        int height = gradientRectangle.Height;
+        int width = gradientRectangle.Width;
+        double heightAsDouble = height;
+        double widthAsDouble = width;
         if (gradientDirection == GradientDirection.TopToBottom)
         {
-            // One line per row inside the rectangle, as the native fill: gh=4 draws the lines at
+            // One line per row inside the rectangle, as the native fill: a height of 4 draws the lines at
             // 0, 0.25, 0.5 and 0.75. A height of zero draws nothing.
-            for (int zi = 0; zi < gh; ++zi)
+            for (int line = 0; line < height; ++line)
             {
-                double percent = zi / fgh;
+                double percent = line / heightAsDouble;
                 int red = (int)(colorStart.R + (colorEnd.R - colorStart.R) * percent);
                 int green = (int)(colorStart.G + (colorEnd.G - colorStart.G) * percent);
                 int blue = (int)(colorStart.B + (colorEnd.B - colorStart.B) * percent);
                 Color grad = Color.FromArgb(red, green, blue);
                 using (Pen pen = new Pen(grad))
-                    gx.DrawLine(pen, gradientRectangle.X, gradientRectangle.Y + zi,
-                        gradientRectangle.Right - 1, gradientRectangle.Y + zi);
+                    gx.DrawLine(pen, gradientRectangle.X, gradientRectangle.Y + line,
+                        gradientRectangle.Right - 1, gradientRectangle.Y + line);
             }
         }
         else
         {
-            for (int zi = 0; zi < wd; ++zi)
+            for (int line = 0; line < width; ++line)
             {
-                double percent = zi / fwd;
+                double percent = line / widthAsDouble;
                 int red = (int)(colorStart.R + (colorEnd.R - colorStart.R) * percent);
                 int green = (int)(colorStart.G + (colorEnd.G - colorStart.G) * percent);
                 int blue = (int)(colorStart.B + (colorEnd.B - colorStart.B) * percent);
                 Color grad = Color.FromArgb(red, green, blue);
                 using (Pen pen = new Pen(grad))
-                    gx.DrawLine(pen, gradientRectangle.X + zi, gradientRectangle.Y,
-                    gradientRectangle.X + zi, gradientRectangle.Bottom - 1);
+                    gx.DrawLine(pen, gradientRectangle.X + line, gradientRectangle.Y,
+                    gradientRectangle.X + line, gradientRectangle.Bottom - 1);
             }
         }
 

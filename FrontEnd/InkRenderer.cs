@@ -297,8 +297,7 @@ internal sealed class InkRenderer : IDisposable
 		{
 			stops.Add(new IndexedColor(49, ink.Color2));
 		}
-		Color empty2 = Color.Empty;
-		if (!ink.Color3.Equals(empty2))
+		if (!ink.Color3.Equals(empty))
 		{
 			stops.Add(new IndexedColor(50, ink.Color3));
 		}
@@ -361,18 +360,18 @@ internal sealed class InkRenderer : IDisposable
 			canvas.SetSmoothingMode(smoothingMode);
 			ColorStopCollection stops = this.CreateColorStops(ink, direction);
 			// Radius is capped at half the width using integer division: width 9 caps it at 4.
-			float num = radius;
+			float cornerRadius = radius;
 			if (radius > ((float) (bounds.Width / 2)))
 			{
-				num = bounds.Width / 2;
+				cornerRadius = bounds.Width / 2;
 			}
-			canvas.FillShape(stops, bounds.X, bounds.Y, bounds.Width, bounds.Height, GradientShape.CapRound, num);
+			canvas.FillShape(stops, bounds.X, bounds.Y, bounds.Width, bounds.Height, GradientShape.CapRound, cornerRadius);
 			// A transparent border skips the outline pass completely.
 			if (!Color.Transparent.Equals(borderColor))
 			{
 				using (NativePen pen = new NativePen(borderColor, borderWidth))
 				{
-					canvas.DrawShape(pen, rectangleF.X, rectangleF.Y, rectangleF.Width, rectangleF.Height, GradientShape.CapRound, num);
+					canvas.DrawShape(pen, rectangleF.X, rectangleF.Y, rectangleF.Width, rectangleF.Height, GradientShape.CapRound, cornerRadius);
 				}
 			}
 		}
@@ -393,18 +392,18 @@ internal sealed class InkRenderer : IDisposable
 		{
 			canvas.SetSmoothingMode(smoothingMode);
 			ColorStopCollection stops = this.CreateColorStops(ink, direction);
-			float num = radius;
+			float cornerRadius = radius;
 			// Capped at half the width: width 11 gives at most 5.
 			if (radius > ((float) (bounds.Width / 2)))
 			{
-				num = bounds.Width / 2;
+				cornerRadius = bounds.Width / 2;
 			}
-			canvas.FillShape(stops, bounds.X, bounds.Y, bounds.Width, bounds.Height, GradientShape.CapSquare, num);
+			canvas.FillShape(stops, bounds.X, bounds.Y, bounds.Width, bounds.Height, GradientShape.CapSquare, cornerRadius);
 			if (!Color.Transparent.Equals(borderColor))
 			{
 				using (NativePen pen = new NativePen(borderColor, borderWidth))
 				{
-					canvas.DrawShape(pen, rectangleF.X, rectangleF.Y, rectangleF.Width, rectangleF.Height, GradientShape.CapSquare, num);
+					canvas.DrawShape(pen, rectangleF.X, rectangleF.Y, rectangleF.Width, rectangleF.Height, GradientShape.CapSquare, cornerRadius);
 				}
 			}
 		}
@@ -453,17 +452,17 @@ internal sealed class InkRenderer : IDisposable
 			canvas.SetSmoothingMode(smoothingMode);
 			ColorStopCollection stops = this.CreateColorStops(ink, direction);
 			// Capped at half the height, not the width: height 7 gives at most 3.
-			float num = radius;
+			float cornerRadius = radius;
 			if (radius > ((float) (bounds.Height / 2)))
 			{
-				num = bounds.Height / 2;
+				cornerRadius = bounds.Height / 2;
 			}
-			canvas.FillShape(stops, bounds.X, bounds.Y, bounds.Width, bounds.Height, GradientShape.CapTriangle, num);
+			canvas.FillShape(stops, bounds.X, bounds.Y, bounds.Width, bounds.Height, GradientShape.CapTriangle, cornerRadius);
 			if (!Color.Transparent.Equals(borderColor))
 			{
 				using (NativePen pen = new NativePen(borderColor, borderWidth))
 				{
-					canvas.DrawShape(pen, rectangleF.X, rectangleF.Y, rectangleF.Width, rectangleF.Height, GradientShape.CapTriangle, num);
+					canvas.DrawShape(pen, rectangleF.X, rectangleF.Y, rectangleF.Width, rectangleF.Height, GradientShape.CapTriangle, cornerRadius);
 				}
 			}
 		}

@@ -186,14 +186,14 @@ internal struct NativeRectangleF
     {
         float right = Math.Min(rectangle1.GetRight(), rectangle2.GetRight());
         float bottom = Math.Min(rectangle1.GetBottom(), rectangle2.GetBottom());
-        float target1 = Math.Max(rectangle1.GetLeft(), rectangle2.GetLeft());
-        float target2 = Math.Max(rectangle1.GetTop(), rectangle2.GetTop());
+        float left = Math.Max(rectangle1.GetLeft(), rectangle2.GetLeft());
+        float top = Math.Max(rectangle1.GetTop(), rectangle2.GetTop());
 
-        result.X = target1;
-        result.Y = target2;
+        result.X = left;
+        result.Y = top;
         // A negative width here means no overlap. IsEmpty then returns false.
-        result.Width = right - target1;
-        result.Height = bottom - target2;
+        result.Width = right - left;
+        result.Height = bottom - top;
 
 
         return !result.IsEmpty();
@@ -220,13 +220,13 @@ internal struct NativeRectangleF
         // The bounding box of both rectangles, including any gap between them.
         float right = Math.Max(rectangle1.GetRight(), rectangle2.GetRight());
         float bottom = Math.Max(rectangle1.GetBottom(), rectangle2.GetBottom());
-        float target1 = Math.Min(rectangle1.GetLeft(), rectangle2.GetLeft());
-        float target2 = Math.Min(rectangle1.GetTop(), rectangle2.GetTop());
+        float left = Math.Min(rectangle1.GetLeft(), rectangle2.GetLeft());
+        float top = Math.Min(rectangle1.GetTop(), rectangle2.GetTop());
 
-        result.X = target1;
-        result.Y = target2;
-        result.Width = right - target1;
-        result.Height = bottom - target2;
+        result.X = left;
+        result.Y = top;
+        result.Width = right - left;
+        result.Height = bottom - top;
 
         return !result.IsEmpty();
     }

@@ -22,11 +22,11 @@ internal sealed class NativeSolidBrush : BrushBase
 
     private GdiplusStatus GetColor(out Color color)
     {
-        int r1;
+        int argb;
         // Updates the cached color from the native brush, so the hash follows the native state.
         // The status from this call is not returned: lastStatus is returned instead.
-        SetStatus(GdiPlus.GetSolidFillColor((BrushHandle)nativeBrush, out r1));
-        color = Color.FromArgb(r1);
+        SetStatus(GdiPlus.GetSolidFillColor((BrushHandle)nativeBrush, out argb));
+        color = Color.FromArgb(argb);
         _Color = color;
         return lastStatus;
     }

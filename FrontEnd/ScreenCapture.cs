@@ -40,11 +40,11 @@ internal sealed class ScreenCapture
 		{
 			IntPtr hdc = graphics.GetHdc();
 			// Both DCs stay locked for the copy, so neither Graphics may draw until released.
-			IntPtr hdc2 = source.GetHdc();
+			IntPtr sourceHdc = source.GetHdc();
 			// The source offset is bounds.Left/Top, so the region lands at 0,0 in the bitmap.
-			ScreenCapture.BitBltForPlatform(hdc, 0, 0, bounds.Width, bounds.Height, hdc2, bounds.Left, bounds.Top, 13369376u);
+			ScreenCapture.BitBltForPlatform(hdc, 0, 0, bounds.Width, bounds.Height, sourceHdc, bounds.Left, bounds.Top, 13369376u);
 			graphics.ReleaseHdc(hdc);
-			source.ReleaseHdc(hdc2);
+			source.ReleaseHdc(sourceHdc);
 		}
 		return bitmap;
 	}

@@ -44,9 +44,9 @@ sealed class VignetteRenderer
 				graphics.DrawImage(target, new Rectangle(0, 0, bounds.Width, bounds.Height), bounds, GraphicsUnit.Pixel);
 			}
 			ApplyVignette(bitmap, centerColor, edgeColor);
-			using (Graphics graphics2 = Graphics.FromImage(target))
+			using (Graphics targetGraphics = Graphics.FromImage(target))
 			{
-				graphics2.DrawImage(bitmap, bounds.X, bounds.Y);
+				targetGraphics.DrawImage(bitmap, bounds.X, bounds.Y);
 			}
 		}
 	}
@@ -118,9 +118,9 @@ sealed class VignetteRenderer
 	/// </summary>
 	private static Color Blend(Color outer, Color inner, double factor)
 	{
-		byte blue = (byte)((double)(int)inner.B + (double)(outer.B - inner.B) * factor);
-		byte red = (byte)((double)(int)inner.R + (double)(outer.R - inner.R) * factor);
-		byte green = (byte)((double)(int)inner.G + (double)(outer.G - inner.G) * factor);
+		byte blue = (byte)(inner.B + (outer.B - inner.B) * factor);
+		byte red = (byte)(inner.R + (outer.R - inner.R) * factor);
+		byte green = (byte)(inner.G + (outer.G - inner.G) * factor);
 		return Color.FromArgb(red, green, blue);
 	}
 }
@@ -249,27 +249,27 @@ static class GdiResourceCache
 	/// </summary>
 	public static void DisposeAll()
 	{
-		foreach (object value in brushes.Values)
+		foreach (object brush in brushes.Values)
 		{
-			if (value is IDisposable)
+			if (brush is IDisposable)
 			{
-				((IDisposable)value).Dispose();
+				((IDisposable)brush).Dispose();
 			}
 		}
 		brushes.Clear();
-		foreach (object value2 in pens.Values)
+		foreach (object pen in pens.Values)
 		{
-			if (value2 is IDisposable)
+			if (pen is IDisposable)
 			{
-				((IDisposable)value2).Dispose();
+				((IDisposable)pen).Dispose();
 			}
 		}
 		pens.Clear();
-		foreach (object value3 in wrappers.Values)
+		foreach (object wrapper in wrappers.Values)
 		{
-			if (value3 is IDisposable)
+			if (wrapper is IDisposable)
 			{
-				((IDisposable)value3).Dispose();
+				((IDisposable)wrapper).Dispose();
 			}
 		}
 		wrappers.Clear();
