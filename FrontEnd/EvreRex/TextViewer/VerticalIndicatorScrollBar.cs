@@ -485,7 +485,7 @@ namespace EvreRex.TextViewer
                     dLineDimension = Parent.VerticalDocumentDimension;
 
                 // Get the tick dimension 
-                dTickDimension = (Int32)(((Single)Parent.VerticalViewDimension / (Single)dLineDimension) * Parent.VerticalScrollBarArea.Height);
+                dTickDimension = (Int32)(((Single)Parent.VerticalViewDimension / dLineDimension) * Parent.VerticalScrollBarArea.Height);
 
                 // Cap the tick dimension 
                 if (dTickDimension > Parent.VerticalScrollBarArea.Height)
@@ -496,7 +496,7 @@ namespace EvreRex.TextViewer
                     dTickDimension = 0;
 
                 // Get the tick location 
-                dTickLocation = (Int32)((Parent.VerticalScrollBarArea.Height - dTickDimension) * ((Single)Parent.OffsetY / (Single)(Parent.VerticalDocumentDimension - Parent.VerticalViewDimension)));
+                dTickLocation = (Int32)((Parent.VerticalScrollBarArea.Height - dTickDimension) * ((Single)Parent.OffsetY / (Parent.VerticalDocumentDimension - Parent.VerticalViewDimension)));
 
                 // Cap the tick location 
                 if (dTickLocation < 0)
@@ -545,7 +545,7 @@ namespace EvreRex.TextViewer
                     dLineDimension = Parent.VerticalDocumentDimension;
 
                 // Get the tick dimension 
-                dTickDimension = (Int32)(((Single)dViewDimension / (Single)dLineDimension) * Parent.VerticalScrollBarArea.Height);
+                dTickDimension = (Int32)(((Single)dViewDimension / dLineDimension) * Parent.VerticalScrollBarArea.Height);
 
                 // Cap the tick dimension 
                 if (dTickDimension > Parent.VerticalScrollBarArea.Height)
@@ -557,7 +557,7 @@ namespace EvreRex.TextViewer
                 
 
                 // Get the tick location 
-                dTickLocation = (Int32)((Parent.VerticalScrollBarArea.Height - dTickDimension) * ((Single)Parent.OffsetY / (Single)(Parent.VerticalDocumentDimension - dViewDimension)));
+                dTickLocation = (Int32)((Parent.VerticalScrollBarArea.Height - dTickDimension) * ((Single)Parent.OffsetY / (Parent.VerticalDocumentDimension - dViewDimension)));
 
                 // Cap the tick location 
                 if (dTickLocation < 0)
