@@ -35,20 +35,20 @@ namespace NORSALIO
             bStart = start.B;
             gRes = ((float)end.G - start.G) / i;
             bRes = ((float)end.B - start.B) / i;
-            int th = 0;
-            while (th < r.Height)
+            int offset = 0;
+            while (offset < r.Height)
             {
                 using (SolidBrush band = new SolidBrush(Color.FromArgb((int)rStart, (int)gStart, (int)bStart)))
                 {
-                    if (shape == 0) g.FillRectangle(band, r.X, r.Y + th, r.Width, step);
-                    else g.FillEllipse(band, r.X, r.Y + th, r.Width, step);
+                    if (shape == 0) g.FillRectangle(band, r.X, r.Y + offset, r.Width, step);
+                    else g.FillEllipse(band, r.X, r.Y + offset, r.Width, step);
                 }
                 // A channel only moves while it has not yet reached the end value, so float
                 // rounding cannot push it past the end colour or outside 0 to 255.
                 if ((rRes > 0 && rStart < end.R) || (rRes < 0 && rStart > end.R)) rStart += rRes;
                 if ((gRes > 0 && gStart < end.G) || (gRes < 0 && gStart > end.G)) gStart += gRes;
                 if ((bRes > 0 && bStart < end.B) || (bRes < 0 && bStart > end.B)) bStart += bRes;
-                th += step;
+                offset += step;
             }
         }
 
@@ -67,18 +67,18 @@ namespace NORSALIO
             bStart = start.B;
             gRes = ((float)end.G - start.G) / i;
             bRes = ((float)end.B - start.B) / i;
-            int th = 0;
-            while (th < r.Width)
+            int offset = 0;
+            while (offset < r.Width)
             {
                 using (SolidBrush band = new SolidBrush(Color.FromArgb((int)rStart, (int)gStart, (int)bStart)))
                 {
-                    if (shape == 0) g.FillRectangle(band, r.X + th, r.Y, step, r.Height);
-                    else g.FillEllipse(band, r.X + th, r.Y, step, r.Height);
+                    if (shape == 0) g.FillRectangle(band, r.X + offset, r.Y, step, r.Height);
+                    else g.FillEllipse(band, r.X + offset, r.Y, step, r.Height);
                 }
                 if ((rRes > 0 && rStart < end.R) || (rRes < 0 && rStart > end.R)) rStart += rRes;
                 if ((gRes > 0 && gStart < end.G) || (gRes < 0 && gStart > end.G)) gStart += gRes;
                 if ((bRes > 0 && bStart < end.B) || (bRes < 0 && bStart > end.B)) bStart += bRes;
-                th += step;
+                offset += step;
             }
         }
         #endregion

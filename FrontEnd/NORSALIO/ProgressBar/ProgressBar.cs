@@ -323,14 +323,14 @@ namespace NORSALIO.ProgressBar
             }
             if (_ShowBorder)
             {
-                Pen bp = new Pen(this.ForeColor);
+                Pen borderPen = new Pen(this.ForeColor);
                 // The border skips the corner pixels, matching Draw.ClippedEdge, so the edge looks
                 // rounded.
-                _Graphics.DrawLine(bp, 1, 0, this.Width - 2, 0);
-                _Graphics.DrawLine(bp, 0, 1, 0, this.Height - 2);
-                _Graphics.DrawLine(bp, 1, this.Height - 1, this.Width - 2, this.Height - 1);
-                _Graphics.DrawLine(bp, this.Width - 1, 1, this.Width - 1, this.Height - 2);
-                bp.Dispose();
+                _Graphics.DrawLine(borderPen, 1, 0, this.Width - 2, 0);
+                _Graphics.DrawLine(borderPen, 0, 1, 0, this.Height - 2);
+                _Graphics.DrawLine(borderPen, 1, this.Height - 1, this.Width - 2, this.Height - 1);
+                _Graphics.DrawLine(borderPen, this.Width - 1, 1, this.Width - 1, this.Height - 2);
+                borderPen.Dispose();
             }
             e.Graphics.DrawImage(_OffScreenBitmap, 0, 0);
         }
