@@ -48,7 +48,7 @@ internal sealed class ColorStopCollection : CollectionBase
 	/// </summary>
 	public IndexedColor GetStop(int index)
 	{
-		if ((index >= 0) && (index < ((ICollection) this).Count))
+		if ((index >= 0) && (index < Count))
 		{
 			return ((IndexedColor) ((IList) this)[index]);
 		}
@@ -60,7 +60,7 @@ internal sealed class ColorStopCollection : CollectionBase
 	/// </summary>
 	public void SetStop(int index, IndexedColor stop)
 	{
-		if ((index >= 0) && (index < ((ICollection) this).Count))
+		if ((index >= 0) && (index < Count))
 		{
 			((IList) this)[index] = stop;
 		}

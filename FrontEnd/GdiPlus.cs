@@ -12,7 +12,7 @@ internal static class GdiPlus
 
 	#region Startup
 	[DllImport(Gdiplus, EntryPoint = "GdiplusStartup")]
-	internal static extern GdiplusStatus Startup(out IntPtr token, ContextOptions input, out NativePointPair output);
+	internal static extern GdiplusStatus Startup(out IntPtr token, GdiplusStartupInput input, out NativePointPair output);
 
 	[DllImport(Gdiplus, EntryPoint = "GdiplusShutdown")]
 	internal static extern void Shutdown(IntPtr token);

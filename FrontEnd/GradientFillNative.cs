@@ -9,12 +9,12 @@ using System.Runtime.InteropServices;
 internal sealed class GradientFillNative
 {
     [DllImport("coredll.dll", EntryPoint = "GradientFill", SetLastError = true)]
-    private static extern bool GradientFillCE(IntPtr hdc, GradientVertex[] vertices, uint vertexCount, GradientTriangle[] meshes, uint meshCount, uint mode);
+    private static extern bool GradientFillCE(IntPtr hdc, GradientVertex[] vertices, uint vertexCount, GradientRect[] meshes, uint meshCount, uint mode);
 
     [DllImport("gdi32.dll", EntryPoint = "GdiGradientFill", SetLastError = true)]
-    private static extern bool GradientFillDesktop(IntPtr hdc, GradientVertex[] vertices, uint vertexCount, GradientTriangle[] meshes, uint meshCount, uint mode);
+    private static extern bool GradientFillDesktop(IntPtr hdc, GradientVertex[] vertices, uint vertexCount, GradientRect[] meshes, uint meshCount, uint mode);
 
-    internal static bool GradientFillDispatch(IntPtr hdc, GradientVertex[] vertices, uint vertexCount, GradientTriangle[] meshes, uint meshCount, uint mode)
+    internal static bool GradientFillDispatch(IntPtr hdc, GradientVertex[] vertices, uint vertexCount, GradientRect[] meshes, uint meshCount, uint mode)
     {
         bool result = false;
         // P/Invoke binds when it is first called, so the library that is not used is never loaded.
@@ -63,12 +63,12 @@ internal sealed class GradientFillNative
     /// <summary>
     /// Layout of GRADIENT_RECT: the indexes of the top-left and bottom-right vertices.
     /// </summary>
-    public struct GradientTriangle
+    public struct GradientRect
     {
         public uint Vertex1;
         public uint Vertex2;
 
-        public GradientTriangle(uint vertex1, uint vertex2)
+        public GradientRect(uint vertex1, uint vertex2)
         {
             Vertex1 = vertex1;
             Vertex2 = vertex2;

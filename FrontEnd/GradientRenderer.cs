@@ -29,8 +29,8 @@ internal sealed class GradientRenderer
         // Two vertices at opposite corners define the rectangle. The mode value picks a horizontal
         // or vertical blend.
         trivertex[1] = new GradientFillNative.GradientVertex(gradientRectangle.Right, gradientRectangle.Bottom, colorEnd);
-        GradientFillNative.GradientTriangle[] grect = new GradientFillNative.GradientTriangle[1];
-        grect[0] = new GradientFillNative.GradientTriangle(0, 1);
+        GradientFillNative.GradientRect[] grect = new GradientFillNative.GradientRect[1];
+        grect[0] = new GradientFillNative.GradientRect(0, 1);
         bool ret;
         try
         {

@@ -37,7 +37,7 @@ internal sealed class InkRenderer : IDisposable
 	{
 		if (!InkRenderer.forceManaged && (InkRenderer.token == IntPtr.Zero))
 		{
-			Platform.Startup(out token, new ContextOptions(), out startupOutput);
+			Platform.Startup(out token, new GdiplusStartupInput(), out startupOutput);
 		}
 		InkRenderer.instances++;
 	}

@@ -9,7 +9,7 @@ internal static class Platform
 {
 	internal static bool UseManagedDrawing;
 
-	public static GdiplusStatus Startup(out IntPtr token, ContextOptions input, out NativePointPair output)
+	public static GdiplusStatus Startup(out IntPtr token, GdiplusStartupInput input, out NativePointPair output)
 	{
 		GdiplusStatus status;
 		try
@@ -40,7 +40,7 @@ internal static class Platform
 /// The GDI+ startup input.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
-internal sealed class ContextOptions
+internal sealed class GdiplusStartupInput
 {
 	public int GdiplusVersion = 1;
 	public IntPtr DebugEventCallback;
