@@ -13,7 +13,7 @@ namespace EvreRex.WaitingBar
         /// <summary>
         /// The width and the height scale factors.
         /// </summary>
-        private static System.Drawing.SizeF _SizeF;
+        private static System.Drawing.SizeF _ScaleFactor;
         #endregion
 
         #region Construtors
@@ -46,7 +46,7 @@ namespace EvreRex.WaitingBar
         /// </summary>
         internal static System.Drawing.SizeF GetScaleFactor()
         {
-            return _SizeF;
+            return _ScaleFactor;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace EvreRex.WaitingBar
         /// <param name="aSize"></param>
         internal static void SetScaleFactor(System.Drawing.SizeF aSize)
         {
-            _SizeF = aSize;
+            _ScaleFactor = aSize;
         }
         #endregion // internal Static Methods
 
