@@ -1017,9 +1017,8 @@ namespace JET3rd1GUI.Common
     {
       try
       {
-        int num = Convert.ToInt32(DHCP);
         RegistryKey tcpIpKey = Registry.LocalMachine.OpenSubKey(Constant.Reg_IPAdress, true);
-        tcpIpKey.SetValue("EnableDHCP", num);
+        tcpIpKey.SetValue("EnableDHCP", Convert.ToInt32(DHCP));
         tcpIpKey.Flush();
         tcpIpKey.Close();
       }
