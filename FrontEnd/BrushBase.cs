@@ -1,7 +1,8 @@
 using System;
 
 /// <summary>
-/// Base of the native brushes: nativeBrush is the native brush, lastStatus the first failing status.
+/// Base of the native brushes: nativeBrush is the native brush, lastStatus the first failing
+/// status.
 /// </summary>
 internal abstract class BrushBase : IDisposable
 {

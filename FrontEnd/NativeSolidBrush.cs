@@ -14,9 +14,9 @@ internal sealed class NativeSolidBrush : BrushBase
     /// </summary>
     public NativeSolidBrush(Color color)
     {
-        BrushHandle strongRef;
-        lastStatus = GdiPlus.CreateSolidFill(color.ToArgb(), out strongRef);
-        SetNativeBrush((ForeignHandle)strongRef);
+        BrushHandle brush;
+        lastStatus = GdiPlus.CreateSolidFill(color.ToArgb(), out brush);
+        SetNativeBrush((ForeignHandle)brush);
         _Color = color;
     }
 
