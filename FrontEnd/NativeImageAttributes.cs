@@ -23,21 +23,21 @@ internal sealed class NativeImageAttributes
 	}
 
 	/// <summary>
-	/// Passing false to the native call turns the colour key off for this fill source.
+	/// Passing false to the native call turns the colour key off for this adjust type.
 	/// </summary>
-	private GdiplusStatus ClearColorKey(ColorAdjustType source)
+	private GdiplusStatus ClearColorKey(ColorAdjustType adjustType)
 	{
-		return SetStatus(GdiPlus.SetImageAttributesColorKeys(handle, source, false, 0, 0));
+		return SetStatus(GdiPlus.SetImageAttributesColorKeys(handle, adjustType, false, 0, 0));
 	}
 
-	private GdiplusStatus ClearGamma(ColorAdjustType source)
+	private GdiplusStatus ClearGamma(ColorAdjustType adjustType)
 	{
-		return SetStatus(GdiPlus.SetImageAttributesGamma(handle, source, false, 0f));
+		return SetStatus(GdiPlus.SetImageAttributesGamma(handle, adjustType, false, 0f));
 	}
 
-	private GdiplusStatus ClearNoOp(ColorAdjustType source)
+	private GdiplusStatus ClearNoOp(ColorAdjustType adjustType)
 	{
-		return SetStatus(GdiPlus.SetImageAttributesNoOp(handle, source, false));
+		return SetStatus(GdiPlus.SetImageAttributesNoOp(handle, adjustType, false));
 	}
 
 	/// <summary>
@@ -65,22 +65,22 @@ internal sealed class NativeImageAttributes
 		return result;
 	}
 
-	private GdiplusStatus SetToIdentity(ColorAdjustType source)
+	private GdiplusStatus SetToIdentity(ColorAdjustType adjustType)
 	{
-		return SetStatus(GdiPlus.SetImageAttributesToIdentity(handle, source));
+		return SetStatus(GdiPlus.SetImageAttributesToIdentity(handle, adjustType));
 	}
 
 	/// <summary>
 	/// Colours are passed as packed ARGB ints; the key spans colorLow to colorHigh.
 	/// </summary>
-	private GdiplusStatus SetColorKey(Color colorLow, Color colorHigh, ColorAdjustType source)
+	private GdiplusStatus SetColorKey(Color colorLow, Color colorHigh, ColorAdjustType adjustType)
 	{
-		return SetStatus(GdiPlus.SetImageAttributesColorKeys(handle, source, true, colorLow.ToArgb(), colorHigh.ToArgb()));
+		return SetStatus(GdiPlus.SetImageAttributesColorKeys(handle, adjustType, true, colorLow.ToArgb(), colorHigh.ToArgb()));
 	}
 
-	private GdiplusStatus SetGamma(float gamma, ColorAdjustType source)
+	private GdiplusStatus SetGamma(float gamma, ColorAdjustType adjustType)
 	{
-		return SetStatus(GdiPlus.SetImageAttributesGamma(handle, source, true, gamma));
+		return SetStatus(GdiPlus.SetImageAttributesGamma(handle, adjustType, true, gamma));
 	}
 
 	internal void SetHandle(ImageAttributesHandle nativeHandle)
@@ -88,9 +88,9 @@ internal sealed class NativeImageAttributes
 		handle = nativeHandle;
 	}
 
-	private GdiplusStatus SetNoOp(ColorAdjustType source)
+	private GdiplusStatus SetNoOp(ColorAdjustType adjustType)
 	{
-		return SetStatus(GdiPlus.SetImageAttributesNoOp(handle, source, true));
+		return SetStatus(GdiPlus.SetImageAttributesNoOp(handle, adjustType, true));
 	}
 
 	/// <summary>
@@ -105,8 +105,8 @@ internal sealed class NativeImageAttributes
 		return status;
 	}
 
-	private GdiplusStatus Reset(ColorAdjustType source)
+	private GdiplusStatus Reset(ColorAdjustType adjustType)
 	{
-		return this.SetStatus(GdiPlus.ResetImageAttributes(this.handle, source));
+		return this.SetStatus(GdiPlus.ResetImageAttributes(this.handle, adjustType));
 	}
 }
