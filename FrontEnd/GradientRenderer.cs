@@ -52,15 +52,13 @@ internal sealed class GradientRenderer
     {
         int height = gradientRectangle.Height;
         int width = gradientRectangle.Width;
-        double heightAsDouble = height;
-        double widthAsDouble = width;
         if (gradientDirection == GradientDirection.TopToBottom)
         {
             // One line per row inside the rectangle, as the native fill: a height of 4 draws the lines at
             // 0, 0.25, 0.5 and 0.75. A height of zero draws nothing.
             for (int line = 0; line < height; ++line)
             {
-                double percent = line / heightAsDouble;
+                double percent = (double)line / height;
                 int red = (int)(colorStart.R + (colorEnd.R - colorStart.R) * percent);
                 int green = (int)(colorStart.G + (colorEnd.G - colorStart.G) * percent);
                 int blue = (int)(colorStart.B + (colorEnd.B - colorStart.B) * percent);
@@ -74,7 +72,7 @@ internal sealed class GradientRenderer
         {
             for (int line = 0; line < width; ++line)
             {
-                double percent = line / widthAsDouble;
+                double percent = (double)line / width;
                 int red = (int)(colorStart.R + (colorEnd.R - colorStart.R) * percent);
                 int green = (int)(colorStart.G + (colorEnd.G - colorStart.G) * percent);
                 int blue = (int)(colorStart.B + (colorEnd.B - colorStart.B) * percent);

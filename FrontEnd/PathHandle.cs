@@ -1,7 +1,8 @@
 using System;
 
 /// <summary>
-/// A native GDI+ path pointer that can only be built empty: conversion from string accepts null alone.
+/// A native GDI+ path pointer that can only be built empty: conversion from string accepts null
+/// alone.
 /// </summary>
 internal struct PathHandle
 {
